@@ -652,7 +652,13 @@ namespace PC_Application.View {
 
         }
 
+        /// <summary>
+        /// With SYNCHRONIZE_TIME set, writes the PC's time to the device (seconds since 2000).
+        /// </summary>
         private void synchronizeTime() {
+            if (SYNCHRONIZE_TIME) {
+                a_oDevice.System.Time = Math.Round(LB_4700.DataHandler.Util.DateTimeUtil.dateTimeToSeconds(2000));
+            }
         }
 
         /// <summary>

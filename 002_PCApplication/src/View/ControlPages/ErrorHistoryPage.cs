@@ -5,7 +5,7 @@ using Selrelix.EROA.OrbConnector;
 using PC_Application.Util.Security;
 using ComponentFactory.Krypton.Toolkit;
 using LB_4700.DataHandler;
-using PC_Application.Util.Conversion;
+using LB_4700.DataHandler.Util;
 using System.ComponentModel;
 using errorItem = LB_4700.EROA.System.Errors.errorItem;
 
@@ -239,7 +239,7 @@ namespace PC_Application.View.ControlPages
 
         private void guiKB_Print_Click(object sender, EventArgs e)
         {
-            string HeaderText = "LB7xx ErrorHistory (UID: 0x" + this.a_oDevice.System.UniqueId.ToString() + ")";
+            string HeaderText = "LB7xx ErrorHistory (UID: 0x" + this.a_oDevice.System.UniqueId.ToString("X") + ")";
             string Html = "<html><head><title>" + HeaderText + "</title></head><body><h2>" + HeaderText + "</h2>";
             Html += DateTime.Now.ToString("dd.MM.yyyy / HH:mm:ss");
             Html += "<table border=\"1\" cellspacing=\"0\" cellpadding=\"5\">";
@@ -330,7 +330,7 @@ namespace PC_Application.View.ControlPages
             get 
             {
                 // Date counts seconds from a base year of 2000.
-                return DateTimeUtil.secondsToDateTime(a_sErrorItem.Date, 2000).ToString("dd.MM.yyyy / HH:mm:ss"); 
+                return DateTimeUtil.secondsToDateTime(2000, a_sErrorItem.Date).ToString("dd.MM.yyyy / HH:mm:ss"); 
             }
         }
 

@@ -12,7 +12,7 @@ using Selrelix.EROA.OrbConnector;
 
 using ComponentFactory.Krypton.Toolkit;
 
-using PC_Application.Util.Conversion;
+using LB_4700.DataHandler.Util;
 using PC_Application.Util.Security;
 
 namespace PC_Application.View.ControlPages
@@ -62,7 +62,7 @@ namespace PC_Application.View.ControlPages
             this.guiKDG_ServiceLog.StateCommon.Background.Color1 = Color.Transparent;
 
             // show/hide clear button depending on user role
-            guiKB_Clear.Visible = a_oSecurity.ActiveUserRole >= SecurityManagerUtilities.USER_ROLE.Service;
+            guiKB_Clear.Visible = a_oSecurity.ActiveUserRole >= UserRole.MAINTENANCE;
 
             // Background Thread Configuration
             worker.WorkerReportsProgress = true;
@@ -260,7 +260,7 @@ namespace PC_Application.View.ControlPages
         private void guiKB_Print_Click(object sender, EventArgs e)
         {
             // create title string
-            string title = "LB7xx ErrorSummary (UID: 0x" + a_oDevice.System.UniqueId.ToString() + ")";
+            string title = "LB7xx ErrorSummary (UID: 0x" + a_oDevice.System.UniqueId.ToString("X") + ")";
 
             // create printing html document
             string document = "<html><head><title>" + title + "</title></head><body><h2>" + title + "</h2>";
@@ -430,7 +430,7 @@ namespace PC_Application.View.ControlPages
         {
             // The raw Date value is converted by DateTimeUtil with 2000 as the base year argument.
             // It is then formatted the same way as the print timestamp.
-            get { return DateTimeUtil.secondsToDateTime(a_sErrorLogRecord.Date, 2000).ToString("dd.MM.yyyy / HH:mm:ss"); }
+            get { return DateTimeUtil.secondsToDateTime(2000, a_sErrorLogRecord.Date).ToString("dd.MM.yyyy / HH:mm:ss"); }
         }
 
         /// <summary>
@@ -438,7 +438,7 @@ namespace PC_Application.View.ControlPages
         /// </summary>
         public String DateTime1
         {
-            get { return DateTimeUtil.secondsToDateTime(a_sErrorLogRecord.Date_1, 2000).ToString("dd.MM.yyyy / HH:mm:ss"); }
+            get { return DateTimeUtil.secondsToDateTime(2000, a_sErrorLogRecord.Date_1).ToString("dd.MM.yyyy / HH:mm:ss"); }
         }
 
         /// <summary>
@@ -446,7 +446,7 @@ namespace PC_Application.View.ControlPages
         /// </summary>
         public String DateTime2
         {
-            get { return DateTimeUtil.secondsToDateTime(a_sErrorLogRecord.Date_2, 2000).ToString("dd.MM.yyyy / HH:mm:ss"); }
+            get { return DateTimeUtil.secondsToDateTime(2000, a_sErrorLogRecord.Date_2).ToString("dd.MM.yyyy / HH:mm:ss"); }
         }
 
         /// <summary>
@@ -454,7 +454,7 @@ namespace PC_Application.View.ControlPages
         /// </summary>
         public String DateTime3
         {
-            get { return DateTimeUtil.secondsToDateTime(a_sErrorLogRecord.Date_3, 2000).ToString("dd.MM.yyyy / HH:mm:ss"); }
+            get { return DateTimeUtil.secondsToDateTime(2000, a_sErrorLogRecord.Date_3).ToString("dd.MM.yyyy / HH:mm:ss"); }
         }
 
         /// <summary>
@@ -462,7 +462,7 @@ namespace PC_Application.View.ControlPages
         /// </summary>
         public String DateTime4
         {
-            get { return DateTimeUtil.secondsToDateTime(a_sErrorLogRecord.Date_4, 2000).ToString("dd.MM.yyyy / HH:mm:ss"); }
+            get { return DateTimeUtil.secondsToDateTime(2000, a_sErrorLogRecord.Date_4).ToString("dd.MM.yyyy / HH:mm:ss"); }
         }
 
         #endregion

@@ -144,6 +144,8 @@ namespace PC_Application.View.ControlPages
                 t_iStepUp = 10;
                 t_iProgress = 0;
                 worker.ReportProgress(t_iProgress);
+                // A reload lists the modules anew.
+                this.Invoke(new MethodInvoker(delegate { a_oModuleInfoList.Clear(); }));
 
                 LB_4700.EROA.System.System.sApplicationData t_sAppData = a_oDevice.System.getApplicationData();
                 guiKL_SoftwareName.Values.Text = t_sAppData.Name;

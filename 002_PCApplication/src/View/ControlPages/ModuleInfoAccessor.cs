@@ -6,7 +6,7 @@ namespace PC_Application.View.ControlPages
     /// Read-only row for the module grid, combining one slot's module, manufacture and test
     /// headers. The public properties become the grid columns.
     /// </summary>
-    class ModuleInfoAccessor
+    class ModuleInfoAccessor : IComparable<ModuleInfoAccessor>
     {
         private LB_4700.EROA.System.Headers.moduleHeader a_sModuleHeader;
         private LB_4700.EROA.System.Headers.manufactureHeader a_sManufactureHeader;
@@ -113,6 +113,14 @@ namespace PC_Application.View.ControlPages
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Sorts the grid rows by module name.
+        /// </summary>
+        public int CompareTo(ModuleInfoAccessor p_oOther)
+        {
+            return String.CompareOrdinal(Module, p_oOther.Module);
         }
     }
 }

@@ -6,10 +6,9 @@ using System.ComponentModel;
 
 using ComponentFactory.Krypton.Toolkit;
 
-using PC_Application.View.Base;
 
 using PC_Application.View.ControlForms;
-using PC_Application.Util.Conversion;
+using LB_4700.DataHandler.Util;
 using PC_Application.Util.InputOutput;
 
 using Selrelix.EROA.OrbConnector;
@@ -139,7 +138,7 @@ namespace PC_Application.View.ControlPages
             }
 
             // Device time is a count of seconds, converted here with 2000 as the base year.
-            DateTime tmptimestamptime = DateTimeUtil.secondsToDateTime(a_oDevice.System.Time, 2000);
+            DateTime tmptimestamptime = DateTimeUtil.secondsToDateTime(2000, a_oDevice.System.Time);
             guiTB_DateTime.Text = tmptimestamptime.ToString("dd.MM.yyyy / HH:mm:ss");
 
             liveDataRecord tmplivedata = a_oDevice.Measurement.getLiveData();

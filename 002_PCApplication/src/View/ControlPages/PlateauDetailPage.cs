@@ -5,11 +5,9 @@ using System.Windows.Forms;
 using System.Drawing;
 using ComponentFactory.Krypton.Toolkit;
 using Selrelix.EROA.OrbConnector;
-using EROA_Scan = LB_4700.EROA.DetectorControl.Scan;
 using PC_Application.Util.Security;
 using PC_Application.Util.Gauge;
 using LB_4700.EROA.DetectorControl.Plateau;
-using Selrelix.EROA.OrbConnector.Attributes;
 using ZedGraph;
 
 namespace PC_Application.View.ControlPages
@@ -49,6 +47,14 @@ namespace PC_Application.View.ControlPages
 
         #region --- Constructor / Destructor ---
 
+        /// <summary>
+        /// The page of plateau 0, as MainForm creates its pages.
+        /// </summary>
+        public PlateauDetailPage(Dictionary<string, Object> p_oObjectDictionary)
+            : this(p_oObjectDictionary, 0)
+        {
+        }
+
         public PlateauDetailPage
         (
             Dictionary<string, Object> p_oObjectDictionary,
@@ -56,6 +62,7 @@ namespace PC_Application.View.ControlPages
         )
         {
             this.InitializeComponent();
+            this.a_btPlateauNumber = p_btPlateauNumber;
 
             this.a_oDevice = (LB_4700_AccessObject)p_oObjectDictionary["DEVICE"];
             this.a_oSecurity = (SecurityManager)p_oObjectDictionary["SECURITY_MANAGER"];
@@ -104,7 +111,7 @@ namespace PC_Application.View.ControlPages
             this.guiKDG_Plateau.Columns.Add(this.a_oColMeasCps);
 
             // Roles below ENGINEER get only the HV and measurement columns.
-            if (this.a_oSecurity.ActiveUserRole >= AccessLevel.ENGINEER)
+            if (this.a_oSecurity.ActiveUserRole >= UserRole.ADMIN)
             {
                 this.guiKDG_Plateau.Columns.Add(this.a_oColCtrlCps);
                 this.guiKDG_Plateau.Columns.Add(this.a_oColAuxCps);
@@ -201,7 +208,7 @@ namespace PC_Application.View.ControlPages
                 this.guiGC_PlateauGraph.GraphPane.CurveList.Clear();
 
                 // --- Update Ctrl Cps + Aux Cps ---
-                if (this.a_oSecurity.ActiveUserRole >= AccessLevel.ENGINEER)
+                if (this.a_oSecurity.ActiveUserRole >= UserRole.ADMIN)
                 {
                     PointPairList graphPtsAux = new PointPairList();
                     PointPairList graphPtsCntr = new PointPairList();
@@ -304,6 +311,8 @@ namespace PC_Application.View.ControlPages
                     s_iRestPercent = s_iRestPercent + s_iPercentageOfOne;
                     this.worker.ReportProgress(s_iRestPercent);
                 }
+                // updatePageValues goes on with the record after the last one loaded.
+                this.a_btActualRecordNumber = s_btPlateauRecordsCount;
 
                 // --- Update Progress ---
                 for(; s_iCounter < 41; s_iCounter++)

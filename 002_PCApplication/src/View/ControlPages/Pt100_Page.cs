@@ -6,13 +6,9 @@ using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using Selrelix.EROA.OrbConnector;
 using LB_4700.EROA.DetectorControl;
-using EROA_Scan = LB_4700.EROA.DetectorControl.Scan;
-using Selrelix.EROA.OrbConnector.Attributes;
 using PC_Application.Util.Gauge;
 using PC_Application.Util.PropertyControls;
-using zlib;
 using PC_Application.View.ControlForms;
-using PC_Application.Properties;
 
 namespace PC_Application.View.ControlPages
 {

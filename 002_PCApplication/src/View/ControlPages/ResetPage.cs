@@ -26,9 +26,9 @@ namespace PC_Application.View.ControlPages
             // Only Administrator and higher roles see the temperature reset button and the two
             // lines around it; the designer starts the button hidden, so it stays hidden for lower
             // roles. The role is read once here, so a later role change does not update the page.
-            this.guiKBE_Line1.Visible = a_oSecurity.ActiveUserRole >= SecurityManager.UserRole.Administrator;
-            this.guiB_TemperatureReset.Visible = a_oSecurity.ActiveUserRole >= SecurityManager.UserRole.Administrator;
-            this.guiKBE_Line2.Visible = a_oSecurity.ActiveUserRole >= SecurityManager.UserRole.Administrator;
+            this.guiKBE_Line1.Visible = a_oSecurity.ActiveUserRole >= UserRole.ADMIN;
+            this.guiB_TemperatureReset.Visible = a_oSecurity.ActiveUserRole >= UserRole.ADMIN;
+            this.guiKBE_Line2.Visible = a_oSecurity.ActiveUserRole >= UserRole.ADMIN;
         }
         #endregion
 

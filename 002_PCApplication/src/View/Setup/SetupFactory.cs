@@ -22,7 +22,7 @@ namespace PC_Application.View.Setup
                 {(int)Page.RESET,typeof(ResetPage)},
                 {(int)Page.DETECTOR_BASIC,typeof(DetectorBasicPage)},
                 {(int)Page.DETECTOR_ADVANCED,typeof(DetectorAdvancedPage)},
-                {(int)Page.PLATEAU,typeof(PlateauPage)},
+                {(int)Page.PLATEAU,typeof(PlateauDetailPage)},
                 {(int)Page.TEST_DATA,typeof(TestDataPage)},
                 {(int)Page.ERROR_HISTORY,typeof(ErrorHistoryPage)},
                 {(int)Page.ERROR_SUMMARY,typeof(ErrorSummaryPage)},

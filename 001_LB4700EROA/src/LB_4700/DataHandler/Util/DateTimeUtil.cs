@@ -6,7 +6,7 @@ namespace LB_4700.DataHandler.Util
     /// Converts between DateTime and seconds counted from 1 January of a base year, using OLE
     /// Automation dates.
     /// </summary>
-    class DateTimeUtil
+    public class DateTimeUtil
     {
         public static double dateTimeToSeconds(int p_iBaseYear, DateTime p_oDateTime)
         {
