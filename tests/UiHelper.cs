@@ -55,6 +55,44 @@ namespace LB4700.Tests
         }
 
         /// <summary>
+        /// Runs the action on the form with this caption once it is shown (e.g. a modal dialog).
+        /// </summary>
+        public static void whenShown(string p_osCaption, Action<Form> p_oAction)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form.Text == p_osCaption && form.Visible)
+                    {
+                        timer.Stop();
+                        timer.Dispose();
+                        p_oAction(form);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>
+        /// Clicks the button with this text in the form.
+        /// </summary>
+        public static void click(Form p_oForm, string p_osText)
+        {
+            foreach (Control control in p_oForm.Controls)
+            {
+                if (control is Button && control.Text.Replace("&", "") == p_osText)
+                {
+                    ((Button)control).PerformClick();
+                    return;
+                }
+            }
+            Assert.Fail("no button " + p_osText);
+        }
+
+        /// <summary>
         /// A control of the page by name.
         /// </summary>
         public static T find<T>(Control p_oParent, string p_osName) where T : Control
@@ -62,6 +100,66 @@ namespace LB4700.Tests
             Control[] found = p_oParent.Controls.Find(p_osName, true);
             Assert.True(found.Length > 0, p_osName + " not found");
             return (T)found[0];
+        }
+    }
+}
+
+namespace LB4700.Tests
+{
+    /// <summary>
+    /// A page created as MainForm.loadPages creates it, shown in a form.
+    /// </summary>
+    public sealed class PageHost : IDisposable
+    {
+        public readonly Form Form = new Form();
+        public readonly UserControl Page;
+        public int Progress = -1;
+
+        public PageHost(Type p_oPageType, Dictionary<string, object> p_oObjects)
+        {
+            Page = (UserControl)Activator.CreateInstance(p_oPageType, p_oObjects);
+            ((PC_Application.View.ControlPages.ControlPage)Page).UpdateProgressBar += (sender, value) => Progress = value;
+            Page.Dock = DockStyle.Fill;
+            Form.Size = new System.Drawing.Size(1000, 700);
+            Form.Controls.Add(Page);
+            Form.Show();
+        }
+
+        /// <summary>
+        /// loadPageValues, then pumps until the page's worker has finished.
+        /// </summary>
+        public void load()
+        {
+            System.ComponentModel.BackgroundWorker worker = (System.ComponentModel.BackgroundWorker)Page.GetType()
+                .GetField("worker", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Page);
+            Progress = -1;
+            ((PC_Application.View.ControlPages.ControlPage)Page).loadPageValues();
+            UiHelper.pumpUntil(() => !worker.IsBusy && Progress == 100);
+        }
+
+        public void update()
+        {
+            ((PC_Application.View.ControlPages.ControlPage)Page).updatePageValues();
+        }
+
+        public T find<T>(string p_osName) where T : Control
+        {
+            return UiHelper.find<T>(Page, p_osName);
+        }
+
+        /// <summary>
+        /// Raises the event that the control raises when the user leaves it after an edit.
+        /// </summary>
+        public static void validated(Control p_oControl)
+        {
+            typeof(Control).GetMethod("OnValidated", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(p_oControl, new object[] { EventArgs.Empty });
+        }
+
+        public void Dispose()
+        {
+            Form.Close();
+            Form.Dispose();
         }
     }
 }

@@ -113,6 +113,7 @@ namespace ComponentFactory.Krypton.Navigator {
             ToolStripButton oTab;
             if (a_oTabs.TryGetValue(p_oPage, out oTab)) {
                 a_oTabs.Remove(p_oPage);
+                if (oTab.Image != null) oTab.Image.Dispose();
                 oTab.Dispose();
             }
             p_oPage.TextChanged -= new EventHandler(onPageTextChanged);
@@ -154,6 +155,12 @@ namespace ComponentFactory.Krypton.Navigator {
         }
         #endregion
 
+        /// <summary>Lays the bar out again once it got its size (Mono keeps items placed for a smaller bar).</summary>
+        protected override void OnLayout(LayoutEventArgs e) {
+            base.OnLayout(e);
+            a_oBar.PerformLayout();
+        }
+
         void ISupportInitialize.BeginInit() {
         }
 
@@ -180,7 +187,10 @@ namespace ComponentFactory.Krypton.Navigator {
         private void rebuildBar() {
             a_oBar.SuspendLayout();
             a_oBar.Items.Clear();
-            foreach (ToolStripButton oItem in a_oSpecItems) oItem.Dispose();
+            foreach (ToolStripButton oItem in a_oSpecItems) {
+                if (oItem.Image != null) oItem.Image.Dispose();
+                oItem.Dispose();
+            }
             a_oSpecItems.Clear();
             foreach (ButtonSpecNavigator oSpec in a_oButton.ButtonSpecs) {
                 if (oSpec.Edge == PaletteRelativeEdgeAlign.Near) a_oBar.Items.Add(createSpecItem(oSpec));
@@ -314,8 +324,7 @@ namespace ComponentFactory.Krypton.Navigator {
 
         private void onPageTextChanged(object p_oSender, EventArgs e) {
             KryptonPage oPage = (KryptonPage)p_oSender;
-            ToolStripButton oTab;
-            if (a_oTabs.TryGetValue(oPage, out oTab)) updateTab(oTab, oPage);
+            if (a_oTabs.ContainsKey(oPage)) rebuildBar();
         }
 
         /// <summary>A page disposed by others leaves the navigator (not while the navigator itself is disposed).</summary>

@@ -79,6 +79,12 @@ namespace ComponentFactory.Krypton.Navigator {
             base.InsertItem(p_iIndex, p_oPage);
         }
 
+        /// <summary>Clears the selection once, then removes the pages one by one.</summary>
+        protected override void ClearItems() {
+            a_oOwner.SelectedPage = null;
+            base.ClearItems();
+        }
+
         protected override void OnInserted(TypedCollectionEventArgs<KryptonPage> e) {
             a_oOwner.onPageInserted(e.Item);
             base.OnInserted(e);
@@ -99,7 +105,11 @@ namespace ComponentFactory.Krypton.Navigator {
             get { return a_enTypeRestricted; }
             set {
                 a_enTypeRestricted = value;
-                if (ViewItem != null) ViewItem.Image = KryptonNavigator.createGlyph(value == PaletteNavButtonSpecStyle.ArrowLeft ? '<' : '>');
+                if (ViewItem != null) {
+                    Image oOld = ViewItem.Image;
+                    ViewItem.Image = KryptonNavigator.createGlyph(value == PaletteNavButtonSpecStyle.ArrowLeft ? '<' : '>');
+                    if (oOld != null) oOld.Dispose();
+                }
             }
         }
 

@@ -33,11 +33,29 @@ namespace ComponentFactory.Krypton.Toolkit {
 
         public KryptonGroup() {
             BorderStyle = BorderStyle.FixedSingle;
-            a_oPanel.Dock = DockStyle.Fill;
             Controls.Add(a_oPanel);
+            placePanel();
         }
 
         public KryptonGroupPanel Panel { get { return a_oPanel; } }
+
+        protected override void OnSizeChanged(EventArgs e) {
+            base.OnSizeChanged(e);
+            placePanel();
+        }
+
+        protected override void OnLayout(LayoutEventArgs e) {
+            base.OnLayout(e);
+            placePanel();
+        }
+
+        /// <summary>
+        /// The panel fills the group at once, even while the layout is suspended: Mono places
+        /// anchored controls from the panel's size when its layout resumes.
+        /// </summary>
+        private void placePanel() {
+            a_oPanel.Bounds = ClientRectangle;
+        }
 
         void ISupportInitialize.BeginInit() {
         }
@@ -54,13 +72,28 @@ namespace ComponentFactory.Krypton.Toolkit {
 
         public KryptonGroupBox() {
             a_oValues = new HeaderValues(this);
-            a_oPanel.Dock = DockStyle.Fill;
             Controls.Add(a_oPanel);
+            placePanel();
         }
 
         public KryptonGroupPanel Panel { get { return a_oPanel; } }
         public HeaderValues Values { get { return a_oValues; } }
         public PaletteBackStyle GroupBackStyle { get; set; }
+
+        protected override void OnSizeChanged(EventArgs e) {
+            base.OnSizeChanged(e);
+            placePanel();
+        }
+
+        protected override void OnLayout(LayoutEventArgs e) {
+            base.OnLayout(e);
+            placePanel();
+        }
+
+        /// <summary>The panel fills the box at once (see KryptonGroup).</summary>
+        private void placePanel() {
+            a_oPanel.Bounds = DisplayRectangle;
+        }
 
         /// <summary>Held only: the designer size is kept.</summary>
         public override bool AutoSize {
@@ -85,20 +118,20 @@ namespace ComponentFactory.Krypton.Toolkit {
         private KryptonHeader a_oSecondary = new KryptonHeader();
         private TypedCollection<ButtonSpecHeaderGroup> a_oButtonSpecs = new TypedCollection<ButtonSpecHeaderGroup>();
         private VisualOrientation a_enPositionSecondary = VisualOrientation.Bottom;
+        private bool a_bPrimaryVisible = true;
+        private bool a_bSecondaryVisible = true;
         private bool a_bAutoSize;
+
+        private const int PRIMARY_HEIGHT = 25;
+        private const int SECONDARY_HEIGHT = 21;
 
         public KryptonHeaderGroup() {
             BorderStyle = BorderStyle.FixedSingle;
-            a_oPanel.Dock = DockStyle.Fill;
-            a_oPrimary.Dock = DockStyle.Top;
-            a_oPrimary.Height = 25;
-            a_oSecondary.Dock = DockStyle.Bottom;
-            a_oSecondary.Height = 21;
             a_oSecondary.HeaderStyle = HeaderStyle.Secondary;
-            // The fill panel comes first so that the docked headers are laid out before it.
             Controls.Add(a_oPanel);
             Controls.Add(a_oSecondary);
             Controls.Add(a_oPrimary);
+            placeParts();
         }
 
         public KryptonGroupPanel Panel { get { return a_oPanel; } }
@@ -112,21 +145,60 @@ namespace ComponentFactory.Krypton.Toolkit {
         }
 
         public bool HeaderVisiblePrimary {
-            get { return a_oPrimary.Visible; }
-            set { a_oPrimary.Visible = value; }
+            get { return a_bPrimaryVisible; }
+            set {
+                a_bPrimaryVisible = value;
+                a_oPrimary.Visible = value;
+                placeParts();
+            }
         }
 
         public bool HeaderVisibleSecondary {
-            get { return a_oSecondary.Visible; }
-            set { a_oSecondary.Visible = value; }
+            get { return a_bSecondaryVisible; }
+            set {
+                a_bSecondaryVisible = value;
+                a_oSecondary.Visible = value;
+                placeParts();
+            }
         }
 
+        /// <summary>Top puts the secondary header under the primary one, else it is at the bottom.</summary>
         public VisualOrientation HeaderPositionSecondary {
             get { return a_enPositionSecondary; }
             set {
                 a_enPositionSecondary = value;
-                a_oSecondary.Dock = (value == VisualOrientation.Top) ? DockStyle.Top : DockStyle.Bottom;
+                placeParts();
             }
+        }
+
+        protected override void OnSizeChanged(EventArgs e) {
+            base.OnSizeChanged(e);
+            placeParts();
+        }
+
+        protected override void OnLayout(LayoutEventArgs e) {
+            base.OnLayout(e);
+            placeParts();
+        }
+
+        /// <summary>Places the headers and the panel at once (see KryptonGroup).</summary>
+        private void placeParts() {
+            Rectangle oRect = ClientRectangle;
+            if (a_bPrimaryVisible) {
+                a_oPrimary.Bounds = new Rectangle(oRect.X, oRect.Y, oRect.Width, PRIMARY_HEIGHT);
+                oRect.Y += PRIMARY_HEIGHT;
+                oRect.Height -= PRIMARY_HEIGHT;
+            }
+            if (a_bSecondaryVisible) {
+                if (a_enPositionSecondary == VisualOrientation.Top) {
+                    a_oSecondary.Bounds = new Rectangle(oRect.X, oRect.Y, oRect.Width, SECONDARY_HEIGHT);
+                    oRect.Y += SECONDARY_HEIGHT;
+                } else {
+                    a_oSecondary.Bounds = new Rectangle(oRect.X, oRect.Bottom - SECONDARY_HEIGHT, oRect.Width, SECONDARY_HEIGHT);
+                }
+                oRect.Height -= SECONDARY_HEIGHT;
+            }
+            a_oPanel.Bounds = new Rectangle(oRect.X, oRect.Y, oRect.Width, Math.Max(0, oRect.Height));
         }
 
         /// <summary>Held only: the designer size is kept.</summary>
@@ -159,10 +231,13 @@ namespace ComponentFactory.Krypton.Toolkit {
         private int a_iSplitterWidth;
 
         public KryptonSplitContainer() {
-            a_oPanel1.Dock = DockStyle.Fill;
-            a_oPanel2.Dock = DockStyle.Fill;
             base.Panel1.Controls.Add(a_oPanel1);
             base.Panel2.Controls.Add(a_oPanel2);
+            // The panels follow their sides at once (see KryptonGroup).
+            base.Panel1.SizeChanged += delegate { a_oPanel1.Bounds = base.Panel1.ClientRectangle; };
+            base.Panel2.SizeChanged += delegate { a_oPanel2.Bounds = base.Panel2.ClientRectangle; };
+            a_oPanel1.Bounds = base.Panel1.ClientRectangle;
+            a_oPanel2.Bounds = base.Panel2.ClientRectangle;
             a_iSplitterWidth = base.SplitterWidth;
         }
 

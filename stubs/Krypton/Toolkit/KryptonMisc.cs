@@ -32,14 +32,18 @@ namespace ComponentFactory.Krypton.Toolkit {
     /// <summary>Message boxes; they are shown on the UI thread when called from another thread.</summary>
     public static class KryptonMessageBox {
         public static DialogResult Show(string p_osText, string p_osCaption, MessageBoxButtons p_enButtons, MessageBoxIcon p_enIcon) {
+            // A thread owning an open form shows the box itself; another thread asks the first
+            // open form's thread.
             Form oOwner = null;
-            foreach (Form oForm in Application.OpenForms) {
-                if (oForm.IsHandleCreated && !oForm.IsDisposed) {
-                    oOwner = oForm;
+            foreach (Form oForm in openForms()) {
+                if (oForm == null || !oForm.IsHandleCreated || oForm.IsDisposed) continue;
+                if (!oForm.InvokeRequired) {
+                    oOwner = null;
                     break;
                 }
+                if (oOwner == null) oOwner = oForm;
             }
-            if (oOwner != null && oOwner.InvokeRequired) {
+            if (oOwner != null) {
                 try {
                     return (DialogResult)oOwner.Invoke(new Func<DialogResult>(delegate {
                         return MessageBox.Show(p_osText, p_osCaption, p_enButtons, p_enIcon);
@@ -48,6 +52,19 @@ namespace ComponentFactory.Krypton.Toolkit {
                 }
             }
             return MessageBox.Show(p_osText, p_osCaption, p_enButtons, p_enIcon);
+        }
+
+        /// <summary>A copy of the open forms; the UI thread may change the list meanwhile.</summary>
+        private static Form[] openForms() {
+            try {
+                FormCollection oForms = Application.OpenForms;
+                Form[] aForms = new Form[oForms.Count];
+                ((System.Collections.ICollection)oForms).CopyTo(aForms, 0);
+                return aForms;
+            } catch (ArgumentException) {
+            } catch (InvalidOperationException) {
+            }
+            return new Form[0];
         }
     }
 

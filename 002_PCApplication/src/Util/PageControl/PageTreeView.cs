@@ -250,10 +250,11 @@ namespace PC_Application.Util.PageControl {
 					this.PageDragQuit();
 			}
 
+			// Mono raises the node click events inside base.OnMouseUp, and they read _dragNode.
+			base.OnMouseUp(e);
+
 			// Drag no longer needed
 			this._dragNode = null;
-
-			base.OnMouseUp(e);
 		}
 		#endregion
 		#region page drag methods
