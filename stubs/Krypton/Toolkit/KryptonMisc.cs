@@ -77,7 +77,7 @@ namespace ComponentFactory.Krypton.Toolkit {
         public PaletteRelativeEdgeAlign Edge { get; set; }
 
         /// <summary>Raises Click.</summary>
-        public void PerformClick() {
+        internal void PerformClick() {
             OnClick(EventArgs.Empty);
         }
 
