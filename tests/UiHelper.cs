@@ -93,6 +93,19 @@ namespace LB4700.Tests
         }
 
         /// <summary>
+        /// The first control of this type in the parent.
+        /// </summary>
+        public static T first<T>(Control p_oParent) where T : Control
+        {
+            foreach (Control control in p_oParent.Controls)
+            {
+                T found = control as T ?? first<T>(control);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        /// <summary>
         /// A control of the page by name.
         /// </summary>
         public static T find<T>(Control p_oParent, string p_osName) where T : Control

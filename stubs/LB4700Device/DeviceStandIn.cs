@@ -58,6 +58,7 @@ namespace LB4700Device
         private Dictionary<string, List<SeedLine>> a_oSeed = new Dictionary<string, List<SeedLine>>();
         private Dictionary<string, List<byte[]>> a_oWritten = new Dictionary<string, List<byte[]>>();
         private TcpListener a_oListener;
+        private List<TcpClient> a_oClients = new List<TcpClient>();
         private TextWriter a_oLog;
 
         /// <summary>
@@ -106,6 +107,7 @@ namespace LB4700Device
         public void start(int p_iPort)
         {
             a_oListener = new TcpListener(IPAddress.Loopback, p_iPort);
+            a_oListener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             a_oListener.Start();
             Thread acceptor = new Thread(() =>
             {
@@ -114,6 +116,7 @@ namespace LB4700Device
                     while (true)
                     {
                         TcpClient client = a_oListener.AcceptTcpClient();
+                        lock (a_oClients) a_oClients.Add(client);
                         Thread serving = new Thread(() => serve(client));
                         serving.IsBackground = true;
                         serving.Start();
@@ -125,9 +128,17 @@ namespace LB4700Device
             acceptor.Start();
         }
 
+        /// <summary>
+        /// Stops listening and drops the connected clients, as a device that is switched off.
+        /// </summary>
         public void stop()
         {
             a_oListener.Stop();
+            lock (a_oClients)
+            {
+                foreach (TcpClient client in a_oClients) client.Close();
+                a_oClients.Clear();
+            }
         }
 
         private void serve(TcpClient p_oClient)
