@@ -212,5 +212,66 @@ namespace LB4700.Tests
                 Assert.DoesNotContain("Errors.getErrorInfo(0,", device.Log);
             }
         }
+    
+        [Fact]
+        public void TestDataShowsValuesAndWritesASimulatedValueAndErrorBits()
+        {
+            using (TestDevice device = new TestDevice("TestData.get_NTC | * | float 25", "TestData.get_SamplingTime | * | float 2"))
+            using (PageHost host = new PageHost(typeof(TestDataPage), UiHelper.objects(device.connect(), UserRole.ADMIN)))
+            {
+                host.load();
+                Assert.Equal("25", host.find<PropertyTextBox>("guiPTB_NTC").Text);
+                Assert.Equal(2m, host.find<PropertyNumericUpDown>("guiPNUD_AcqTime").Value);
+
+                PropertyTextBox measurement = host.find<PropertyTextBox>("guiPTB_Measurement");
+                measurement.Text = "500";
+                PageHost.validated(measurement);
+                host.find<PropertyCheckButton>("guiPCHB_ImpulseRate").Checked = true;
+                Assert.Contains("TestData.set_MeasurementCps(500)", device.Log);
+                Assert.Contains("TestData.set_TestCps(True)", device.Log);
+
+                // A click checks the item, then the list raises SelectedValueChanged.
+                CheckedListBox system = host.find<KryptonCheckedListBox>("guiCLB_System");
+                system.SetItemChecked(1, true);
+                selectedValueChanged(system);
+                Assert.Contains("TestData.set_SystemErrors(2)", device.Log);
+                CheckedListBox detector2 = host.find<KryptonCheckedListBox>("guiCLB_Detector2");
+                detector2.SetItemChecked(2, true);
+                selectedValueChanged(detector2);
+                Assert.Contains("TestData.set_DetectorErrors(" + (1 << 13) + ")", device.Log);
+            }
+        }
+
+        [Fact]
+        public void Pt100ShowsTheTemperatureAndItsWizardSendsTheTrims()
+        {
+            using (TestDevice device = new TestDevice("Temperature.get_TemperaturePT100 | * | float 21.8"))
+            using (PageHost host = new PageHost(typeof(Pt100_Page), UiHelper.objects(device.connect(), UserRole.ADMIN)))
+            {
+                host.load();
+                host.update();
+                Assert.Equal("21.80", host.find<PropertyTextBox>("guiPTB_Pt100").Text);
+
+                UiHelper.whenShown("Pt 100", wizard =>
+                {
+                    UiHelper.click(wizard, "Next >");
+                    UiHelper.find<KryptonButton>(wizard, "guiB_AcceptTO").PerformClick();
+                    UiHelper.click(wizard, "Next >");
+                    UiHelper.find<ValueTextBox>(wizard, "guiVTB_SetTemperatureTG").Text = "150.00";
+                    UiHelper.find<KryptonButton>(wizard, "guiB_AcceptTG").PerformClick();
+                    UiHelper.click(wizard, "Next >");
+                    UiHelper.click(wizard, "Finish");
+                });
+                host.find<KryptonButton>("guiB_Adjustment").PerformClick();
+                Assert.Contains("Temperature.trimOffsetPT100(0)", device.Log);
+                Assert.Contains("Temperature.trimGainPT100(150, 0)", device.Log);
+            }
+        }
+
+        private static void selectedValueChanged(ListControl p_oList)
+        {
+            typeof(ListControl).GetMethod("OnSelectedValueChanged", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(p_oList, new object[] { EventArgs.Empty });
+        }
     }
 }

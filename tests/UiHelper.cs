@@ -77,19 +77,24 @@ namespace LB4700.Tests
         }
 
         /// <summary>
-        /// Clicks the button with this text in the form.
+        /// Clicks the visible button with this text in the parent.
         /// </summary>
-        public static void click(Form p_oForm, string p_osText)
+        public static void click(Control p_oParent, string p_osText)
         {
-            foreach (Control control in p_oForm.Controls)
+            Button button = findButton(p_oParent, p_osText);
+            Assert.True(button != null, "no button " + p_osText);
+            button.PerformClick();
+        }
+
+        private static Button findButton(Control p_oParent, string p_osText)
+        {
+            foreach (Control control in p_oParent.Controls)
             {
-                if (control is Button && control.Text.Replace("&", "") == p_osText)
-                {
-                    ((Button)control).PerformClick();
-                    return;
-                }
+                if (control is Button && control.Visible && control.Text.Replace("&", "") == p_osText) return (Button)control;
+                Button inner = findButton(control, p_osText);
+                if (inner != null) return inner;
             }
-            Assert.Fail("no button " + p_osText);
+            return null;
         }
 
         /// <summary>
