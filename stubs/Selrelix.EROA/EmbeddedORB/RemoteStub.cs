@@ -79,45 +79,17 @@ namespace Selrelix.EROA.EmbeddedORB
         #endregion
 
         #region setters
-        protected void setBoolValue(bool p_bValue, int p_iMemberId)
-        {
-            EIOP_DataPacket request = prepareDataRequest(p_iMemberId);
-            request.writeBool(p_bValue);
-            exchange(request);
-        }
+        protected void setBoolValue(bool p_bValue, int p_iMemberId) { setValue(p_iMemberId, request => request.writeBool(p_bValue)); }
+        protected void setByteValue(byte p_btValue, int p_iMemberId) { setValue(p_iMemberId, request => request.writeByte(p_btValue)); }
+        protected void setIntValue(int p_iValue, int p_iMemberId) { setValue(p_iMemberId, request => request.writeInt(p_iValue)); }
+        protected void setFloatValue(float p_fValue, int p_iMemberId) { setValue(p_iMemberId, request => request.writeFloat(p_fValue)); }
+        protected void setDoubleValue(double p_dValue, int p_iMemberId) { setValue(p_iMemberId, request => request.writeDouble(p_dValue)); }
+        protected void setString16Value(string p_osValue, int p_iMemberId) { setValue(p_iMemberId, request => request.writeString16(p_osValue)); }
 
-        protected void setByteValue(byte p_btValue, int p_iMemberId)
+        private void setValue(int p_iMemberId, Action<EIOP_DataPacket> p_oWriteValue)
         {
             EIOP_DataPacket request = prepareDataRequest(p_iMemberId);
-            request.writeByte(p_btValue);
-            exchange(request);
-        }
-
-        protected void setIntValue(int p_iValue, int p_iMemberId)
-        {
-            EIOP_DataPacket request = prepareDataRequest(p_iMemberId);
-            request.writeInt(p_iValue);
-            exchange(request);
-        }
-
-        protected void setFloatValue(float p_fValue, int p_iMemberId)
-        {
-            EIOP_DataPacket request = prepareDataRequest(p_iMemberId);
-            request.writeFloat(p_fValue);
-            exchange(request);
-        }
-
-        protected void setDoubleValue(double p_dValue, int p_iMemberId)
-        {
-            EIOP_DataPacket request = prepareDataRequest(p_iMemberId);
-            request.writeDouble(p_dValue);
-            exchange(request);
-        }
-
-        protected void setString16Value(string p_osValue, int p_iMemberId)
-        {
-            EIOP_DataPacket request = prepareDataRequest(p_iMemberId);
-            request.writeString16(p_osValue);
+            p_oWriteValue(request);
             exchange(request);
         }
         #endregion
