@@ -119,7 +119,7 @@ namespace PC_Application.View.ControlPages
                 }
             }
 
-            // Thresholds are shown only from the Engineer role upward. The label's visibility is
+            // Thresholds are shown only from the ADMIN role upward. The label's visibility is
             // the flag that the refresh methods test before reading thresholds, so it must stay in
             // step with the threshold boxes.
             this.guiL_Threshold.Visible = this.a_oSecurity.ActiveUserRole >= UserRole.ADMIN;

@@ -110,7 +110,7 @@ namespace PC_Application.View.ControlPages
             this.guiKDG_Plateau.Columns.Add(this.a_oColHV);
             this.guiKDG_Plateau.Columns.Add(this.a_oColMeasCps);
 
-            // Roles below ENGINEER get only the HV and measurement columns.
+            // Roles below ADMIN get only the HV and measurement columns.
             if (this.a_oSecurity.ActiveUserRole >= UserRole.ADMIN)
             {
                 this.guiKDG_Plateau.Columns.Add(this.a_oColCtrlCps);
@@ -202,7 +202,7 @@ namespace PC_Application.View.ControlPages
         {
             this.Invoke(new MethodInvoker(() =>
             {
-                // The Ctrl column is hidden first and shown again only for ENGINEER and above, so
+                // The Ctrl column is hidden first and shown again only for ADMIN and above, so
                 // lower roles never see it.
                 this.a_oColCtrlCps.Visible = false;
                 this.guiGC_PlateauGraph.GraphPane.CurveList.Clear();

@@ -23,7 +23,7 @@ namespace PC_Application.View.ControlPages
             a_oSecurity = (SecurityManager)p_oObjectDictionary["SECURITY_MANAGER"];
 
            
-            // Only Administrator and higher roles see the temperature reset button and the two
+            // Only ADMIN and higher roles see the temperature reset button and the two
             // lines around it; the designer starts the button hidden, so it stays hidden for lower
             // roles. The role is read once here, so a later role change does not update the page.
             this.guiKBE_Line1.Visible = a_oSecurity.ActiveUserRole >= UserRole.ADMIN;
