@@ -265,8 +265,10 @@ namespace LB4700.Tests
                 host.find<KryptonButton>("guiB_Adjustment").PerformClick();
                 Assert.Contains("Temperature.trimOffsetPT100(0)", device.Log);
                 Assert.Contains("Temperature.trimGainPT100(150, 0)", device.Log);
-                // The page keeps the dialog, whose timer goes on reading the device: end it with the test.
-                ((Form)typeof(Pt100_Page).GetField("a_oPt100_Adjustment", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(host.Page)).Dispose();
+                // The page keeps the closed dialog: its timers no longer read the device.
+                string log = device.Log;
+                UiHelper.pump(1500);
+                Assert.DoesNotContain("Temperature.get_TemperaturePT100", device.Log.Substring(log.Length));
             }
         }
 

@@ -197,6 +197,16 @@ namespace PC_Application.View.ControlForms
             this.guiPTB_UpperPt100.getProperty();
         }
 
+        /// <summary>
+        /// Whichever button closes the wizard, no measured field is shown any more: both timers
+        /// stop. The page handlers start the right one again when the wizard is used again.
+        /// </summary>
+        private void Form_Pt100_Adjustment_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            this.guiT_Offset.Enabled = false;
+            this.guiT_Gain.Enabled = false;
+        }
+
         #endregion
 
         #region Designer
@@ -594,6 +604,7 @@ namespace PC_Application.View.ControlForms
             this.Name = "Form_Pt100_Adjustment";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Pt 100";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form_Pt100_Adjustment_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.kryptonPanel)).EndInit();
             this.kryptonPanel.ResumeLayout(false);
             this.guiWIZ_Pt100.ResumeLayout(false);
