@@ -1,9 +1,11 @@
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using ComponentFactory.Krypton.Navigator;
+using ComponentFactory.Krypton.Toolkit;
 using PC_Application.Util.PageControl;
 using PC_Application.Util.Security;
 using PC_Application.Util.XmlMenu;
@@ -73,6 +75,30 @@ namespace LB4700.Tests
                 mouse(tree, "OnMouseUp", target);
                 Assert.True(navigator.Pages.Contains(infoNode.Page));
                 Assert.Same(infoNode.Page, navigator.SelectedPage);
+            }
+        }
+
+        [Fact]
+        public void APageDroppedOnTheTreeStaysAPageNodeAndAFailedSaveKeepsTheTree()
+        {
+            using (PageTreeView tree = new PageTreeView())
+            {
+                KryptonPage page = new KryptonPage { Text = "Info", Tag = "2" };
+                new PageTreeView.DragTargetTreeViewTransfer(Rectangle.Empty, tree).PerformDrop(Point.Empty, new PageDragEndData(new Control(), new[] { page }));
+                Assert.Same(page, Assert.IsType<XmlPageNode>(Assert.Single(tree.Nodes.Cast<TreeNode>())).Page);
+            }
+
+            using (KryptonTreeView tree = new KryptonTreeView())
+            {
+                XmlDocument menu = new XmlDocument();
+                menu.Load(typeof(MainForm).Assembly.GetManifestResourceStream("PC_Application.View.Setup.Menu.xml"));
+                XmlMenuCreator creator = new XmlMenuCreator();
+                creator.LoadTreeView(tree, menu, UserRole.STANDARD);
+                bool reported = false;
+                UiHelper.whenShown("Save", dialog => { reported = true; UiHelper.click(dialog, "OK"); });
+                creator.SaveXmlTree(tree, "/nonexistent-folder/Menu.xml");
+                Assert.True(reported);
+                Assert.Equal("LB 4700", Assert.Single(tree.Nodes.Cast<TreeNode>()).Text);
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using PC_Application.Util.InputOutput;
@@ -116,7 +117,10 @@ namespace LB4700.Tests
                 manual.Text = "1300";
                 PageHost.validated(manual);
                 PropertyTextBox threshold = host.find<PropertyTextBox>("guiPTB_ThresholdCtrl");
+                threshold.Focus();
                 threshold.Text = "250";
+                host.update();
+                Assert.Equal("250", threshold.Text);
                 PageHost.validated(threshold);
                 Assert.Contains("Detector.set_HV_Manual(1300)", device.Log);
                 Assert.Contains("Detector.set_ThControl(0.25)", device.Log);
@@ -157,16 +161,28 @@ namespace LB4700.Tests
                 "Plateau.getPlateauRecNumber | * | byte 3",
                 "Plateau.getPlateauRecord | byte 0; byte 0 | float 1100; float 80; float 60; float 7",
                 "Plateau.getPlateauRecord | byte 0; byte 1 | float 1200; float 118; float 85; float 9",
-                "Plateau.getPlateauRecord | byte 0; byte 2 | float 1300; float 125; float 90; float 10"))
-            using (PageHost host = new PageHost(typeof(PlateauDetailPage), UiHelper.objects(device.connect(), UserRole.ADMIN)))
+                "Plateau.getPlateauRecord | byte 0; byte 2 | float 1300; float 125; float 90; float 10",
+                "Plateau.getPlateauRecNumber | byte 1 | byte 1",
+                "Plateau.getPlateauRecord | byte 1; byte 0 | float 900; float 40; float 30; float 5"))
             {
-                host.load();
-                host.update();
-                host.update();
-                DataGridView records = host.find<KryptonDataGridView>("guiKDG_Plateau");
-                Assert.Equal(3, records.Rows.Count);
-                Assert.Equal(1300f, records.Rows[2].Cells[0].Value);
-                Assert.Contains("Plateau.getPlateauRecord(0, 3)", device.Log);
+                LB_4700_AccessObject access = device.connect();
+                using (PageHost host = new PageHost(typeof(PlateauDetailPage), UiHelper.objects(access, UserRole.ADMIN)))
+                {
+                    host.load();
+                    host.update();
+                    host.update();
+                    DataGridView records = host.find<KryptonDataGridView>("guiKDG_Plateau");
+                    Assert.Equal(3, records.Rows.Count);
+                    Assert.Equal(1300f, records.Rows[2].Cells[0].Value);
+                    Assert.Contains("Plateau.getPlateauRecord(0, 3)", device.Log);
+                }
+                using (PageHost host = new PageHost(new PlateauDetailPage(UiHelper.objects(access, UserRole.ADMIN), 1)))
+                {
+                    host.load();
+                    DataGridView records = host.find<KryptonDataGridView>("guiKDG_Plateau");
+                    Assert.Equal(900f, Assert.Single(records.Rows.Cast<DataGridViewRow>()).Cells[0].Value);
+                    Assert.DoesNotContain("Plateau.getPlateauRecord(1, 1)", device.Log);
+                }
             }
         }
 
@@ -210,6 +226,24 @@ namespace LB4700.Tests
                 Assert.DoesNotContain("Errors.getErrorInfo(7, 3)", device.Log);
                 Assert.DoesNotContain("Errors.getErrorInfo(9, 2)", device.Log);
                 Assert.DoesNotContain("Errors.getErrorInfo(0,", device.Log);
+
+                // Refresh, then Stop at once: the read ends before any record.
+                System.ComponentModel.BackgroundWorker worker = (System.ComponentModel.BackgroundWorker)typeof(ErrorSummaryPage)
+                    .GetField("worker", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(host.Page);
+                KryptonButton refresh = host.find<KryptonButton>("guiKB_Refresh");
+                string log = device.Log;
+                refresh.PerformClick();
+                refresh.PerformClick();
+                UiHelper.pumpUntil(() => !worker.IsBusy);
+                Assert.DoesNotContain("Errors.getErrorInfo", device.Log.Substring(log.Length));
+
+                // A load during a read cancels it and reads the whole list anew.
+                log = device.Log;
+                ((ControlPage)host.Page).loadPageValues();
+                ((ControlPage)host.Page).loadPageValues();
+                UiHelper.pumpUntil(() => !worker.IsBusy);
+                Assert.Equal(2, device.Log.Substring(log.Length).Split(new[] { "Errors.getComponentList" }, StringSplitOptions.None).Length - 1);
+                Assert.Equal(3, records.Rows.Count);
             }
         }
     

@@ -19,7 +19,8 @@ namespace LB4700.Tests
                 "Detector.get_ThControl | * | float 0.17",
                 "Detector.get_WorkMode | * | byte 1",
                 "TestData.get_TestHV | * | bool true",
-                "TestData.get_TestError | * | bool false"))
+                "TestData.get_TestError | * | bool false",
+                "TestData.get_SystemErrors | * | int 1"))
             using (Form form = new Form())
             {
                 LB_4700_AccessObject access = device.connect();
@@ -29,7 +30,10 @@ namespace LB4700.Tests
                 PropertyCheckBox checkBox = new PropertyCheckBox { Stub = access.TestData, Property = "TestHV" };
                 PropertyRadioButton radioButton = new PropertyRadioButton { Stub = access.TestData, Property = "TestError" };
                 ValueTextBox valueTextBox = new ValueTextBox { Stub = access.Detector, Property = "HV_Manual" };
-                form.Controls.AddRange(new Control[] { textBox, comboBox, checkBox, radioButton, valueTextBox });
+                ValueTextBox scaledTextBox = new ValueTextBox { Stub = access.Detector, Property = "ThControl" };
+                ValueComboBox valueComboBox = new ValueComboBox { Stub = access.TestData, Property = "SystemErrors" };
+                valueComboBox.Items.AddRange(new object[] { "NONE", "FIRST" });
+                form.Controls.AddRange(new Control[] { textBox, comboBox, checkBox, radioButton, valueTextBox, scaledTextBox, valueComboBox });
                 form.Show();
 
                 textBox.getProperty(1000f);
@@ -37,7 +41,11 @@ namespace LB4700.Tests
                 checkBox.getProperty();
                 radioButton.getProperty();
                 valueTextBox.getProperty();
+                scaledTextBox.getProperty(1000f);
+                valueComboBox.getProperty();
                 Assert.Equal("170", textBox.Text);
+                Assert.Equal("170", scaledTextBox.Text);
+                Assert.Equal(1, valueComboBox.Value);
                 Assert.Equal(1, comboBox.SelectedIndex);
                 Assert.True(checkBox.Checked);
                 Assert.False(radioButton.Checked);
@@ -64,6 +72,21 @@ namespace LB4700.Tests
                 Assert.False(access.TestData.TestHV);
                 Assert.True(access.TestData.TestError);
                 Assert.Equal(1175f, access.Detector.HV_Manual);
+
+                valueComboBox.SelectedIndex = 0;
+                valueComboBox.setProperty();
+                Assert.Equal(0, access.TestData.SystemErrors);
+
+                // Index 32 is the mask with bit 31 set, a negative int, and reads back as 32.
+                PropertyComboBox maskComboBox = new PropertyComboBox { Stub = access.TestData, Property = "SystemErrors" };
+                for (int i = 0; i <= 32; i++) maskComboBox.Items.Add(i);
+                maskComboBox.Value = 0;
+                maskComboBox.SelectedIndex = 32;
+                maskComboBox.setProperty(1, 1);
+                Assert.Equal(int.MinValue, access.TestData.SystemErrors);
+                System.Threading.Tasks.Task read = System.Threading.Tasks.Task.Run(() => maskComboBox.getProperty(1, 1));
+                Assert.True(read.Wait(5000), "the read does not end");
+                Assert.Equal(32, maskComboBox.Value);
             }
         }
 

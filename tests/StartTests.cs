@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using PC_Application.Util.ConnectionWindow;
 using PC_Application.Util.Security;
+using PC_Application.Util.SplashScreen;
 using PC_Application.Util.XmlMenu;
 using PC_Application.View;
 using PC_Application.View.Setup;
@@ -44,6 +46,15 @@ namespace LB4700.Tests
                 Assert.Null(window.createCommandLineConnection(new[] { "PC_Application.exe", "127.0.0.1:" + port }));
                 Assert.Null(window.CommunicationInterface);
             }
+        }
+
+        [Fact]
+        public void TheSplashScreenShowsWithoutSettingsAndCloses()
+        {
+            SplashScreen.show();
+            UiHelper.pumpUntil(() => Application.OpenForms.OfType<SplashScreenForm>().Any(form => form.Visible));
+            SplashScreen.shutdown();
+            UiHelper.pumpUntil(() => !Application.OpenForms.OfType<SplashScreenForm>().Any());
         }
 
         [Theory]

@@ -134,8 +134,13 @@ namespace LB4700.Tests
         public int Progress = -1;
 
         public PageHost(Type p_oPageType, Dictionary<string, object> p_oObjects)
+            : this((UserControl)Activator.CreateInstance(p_oPageType, p_oObjects))
         {
-            Page = (UserControl)Activator.CreateInstance(p_oPageType, p_oObjects);
+        }
+
+        public PageHost(UserControl p_oPage)
+        {
+            Page = p_oPage;
             ((PC_Application.View.ControlPages.ControlPage)Page).UpdateProgressBar += (sender, value) => Progress = value;
             Page.Dock = DockStyle.Fill;
             Form.Size = new System.Drawing.Size(1000, 700);

@@ -745,11 +745,11 @@ namespace PC_Application.View {
                     // and icon 7, the run image, just like the no-event branch.
                     if (status >= 5) {
                         guiTSL_StatusMessage.Text = "NO EVENT";
-                        guiNI_StatusIcon.BalloonTipIcon = ToolTipIcon.Error;
+                        guiNI_StatusIcon.BalloonTipIcon = ToolTipIcon.None;
                         guiNI_StatusIcon.Icon = a_oStatusIcon[7];
                     } else {
                         guiTSL_StatusMessage.Text = errItem.Help.ToUpper() + " [" + errItem.Descriptor + "]";
-                        guiNI_StatusIcon.BalloonTipIcon = ToolTipIcon.None;
+                        guiNI_StatusIcon.BalloonTipIcon = ToolTipIcon.Error;
                         // Maps priority 0..4 onto icons 2..6. For example, priority 2 gives index
                         // 4, the out-of-spec tray image, which matches guiTSL_OutOfSpec shown
                         // below for status == 2.

@@ -46,16 +46,14 @@ namespace PC_Application.Util.InputOutput {
 		public void setProperty() {
 			try {
 				PropertyInfo	prop	= this.a_oStub.GetType().GetProperty(this.a_oProperty);
-				// The setter is bound as Action<int>, so the stub property must be of type int.
-				// Any other type makes CreateDelegate throw, and the catch block then restores the
-				// old selection.
-				Action<int>		setVal	= (Action<int>)Delegate.CreateDelegate(typeof(Action<int>), this.a_oStub, prop.GetSetMethod());
 
 				// Tag holds the last index read from or written to the stub, so the write is
 				// skipped when the selection has not changed since then. Tag must be set by Value
 				// or getProperty first, or the cast to int fails.
 				if (this.SelectedIndex != ((int)this.Tag)) {
-					setVal(this.Value);
+					// The index is converted to the property's type (byte or int); a failure
+					// restores the old selection in the catch block.
+					prop.SetValue(this.a_oStub, Convert.ChangeType(this.Value, prop.PropertyType), null);
 					this.Tag = this.SelectedIndex;
 				}
 			}
@@ -80,9 +78,8 @@ namespace PC_Application.Util.InputOutput {
 				}
 
 				PropertyInfo	prop	= this.a_oStub.GetType().GetProperty(this.a_oProperty);
-				// The value is unboxed as byte, so the stub property must be of type byte. An int
-				// property throws InvalidCastException at this point.
-				this.Value = (byte)prop.GetValue(this.a_oStub, null);
+				// Byte and int properties are both read as the index.
+				this.Value = Convert.ToInt32(prop.GetValue(this.a_oStub, null));
 				this.Tag = this.SelectedIndex;	// remember value read
 			}
 			catch (Exception e) {

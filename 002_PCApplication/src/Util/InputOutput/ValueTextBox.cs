@@ -146,10 +146,10 @@ namespace PC_Application.Util.InputOutput {
 				}
 
 				PropertyInfo	prop	= this.a_oStub.GetType().GetProperty(this.a_oProperty);
-				this.Value = float.Parse(prop.GetValue(this.a_oStub, null).ToString());
-				// The value is scaled after it is read and the text is formatted again. Tag is
-				// then set from the scaled text, which keeps later compares in displayed units.
-				this.Value *= p_fMultiplier;
+				// The value is scaled before it is formatted, so a small value is not rounded away
+				// first. Tag is set from the scaled text, which keeps later compares in displayed
+				// units.
+				this.Value = float.Parse(prop.GetValue(this.a_oStub, null).ToString()) * p_fMultiplier;
 				this.Tag = this.Text;	// remember value read
 			}
 			catch (Exception e) {

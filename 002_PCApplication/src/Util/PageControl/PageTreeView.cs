@@ -377,8 +377,9 @@ namespace PC_Application.Util.PageControl {
 			public override bool PerformDrop(Point screenPt, PageDragEndData data) {
 				// We need to process all the pages being dragged
 				foreach (KryptonPage page in data.Pages) {
-					TreeNode node		= new TreeNode();
-					node.Text			= page.Text;
+					// A page node keeps the page, so it can be clicked and dragged again.
+					XmlPageNode node	= new XmlPageNode(page.Text);
+					node.Page			= page;
 					// page.Tag must be a string that holds an integer image index. Anything else
 					// throws during the drop.
 					node.ImageIndex		= int.Parse((string)page.Tag);

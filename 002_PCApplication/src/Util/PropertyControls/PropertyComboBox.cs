@@ -196,9 +196,9 @@ namespace PC_Application.Util.PropertyControls {
 					int res = 0;
 					while (val != 0) {
 						res++;
-						// A negative int never reaches zero through an arithmetic right shift, so
-						// this loop would not end.
-						val >>= p_btShift;
+						// Shifted as unsigned, so a mask with bit 31 set (a negative int) also
+						// reaches zero.
+						val = (int)((uint)val >> p_btShift);
 					}
 					this.Value = res;
 				}

@@ -60,7 +60,8 @@ namespace PC_Application.Util.SplashScreen
 
         static private SplashScreenForm getSplashScreen()
         {
-            if (a_soSplashScreen == null)
+            // A form closed by an earlier shutdown is disposed, so a later show gets a new one.
+            if (a_soSplashScreen == null || a_soSplashScreen.IsDisposed)
             {
                 a_soSplashScreen = new SplashScreenForm();
             }
@@ -77,7 +78,7 @@ namespace PC_Application.Util.SplashScreen
         {
             var Continue = true;
 
-            a_soSplashScreen.ShowSplashScreen();
+            getSplashScreen().ShowSplashScreen();
             recalculate();
             
             while(Continue)
@@ -108,8 +109,8 @@ namespace PC_Application.Util.SplashScreen
             {
                 a_soWorkerThread.WorkerReportsProgress = true;
                 a_soWorkerThread.WorkerSupportsCancellation = true;
-                // The handler is added each time show starts the worker, so a later show would run
-                // doWork more than once.
+                // Removed first, so a later show still runs doWork once.
+                a_soWorkerThread.DoWork -= new DoWorkEventHandler(doWork);
                 a_soWorkerThread.DoWork += new DoWorkEventHandler(doWork);
                 a_soWorkerThread.RunWorkerAsync();
             }

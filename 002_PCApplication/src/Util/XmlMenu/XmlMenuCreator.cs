@@ -383,8 +383,8 @@ namespace PC_Application.Util.XmlMenu
         }
 
         /// <summary>
-        /// Only the first root node is saved, and only when it is an XmlDeviceNode. Any failure
-        /// clears the tree as well as reporting the error.
+        /// Only the first root node is saved, and only when it is an XmlDeviceNode. A failure is
+        /// reported and leaves the tree as it is.
         /// </summary>
         public void SaveXmlTree(KryptonTreeView p_oTreeView, string p_osFileName)
         {
@@ -412,8 +412,6 @@ namespace PC_Application.Util.XmlMenu
             }
             catch (Exception _ex)
             {
-                p_oTreeView.Nodes.Clear();
-
                 KryptonMessageBox.Show("Error: " + _ex.Message, "Save", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

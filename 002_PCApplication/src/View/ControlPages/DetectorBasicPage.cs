@@ -172,11 +172,12 @@ namespace PC_Application.View.ControlPages
             {
                 // Thresholds are scaled by 1000 on read and by 0.001 on write in the Validated
                 // handlers, so the text boxes show millivolts; with a device value of 2.4 the box
-                // shows 2400. Both factors must change together.
+                // shows 2400. Both factors must change together. A box that the user is editing
+                // keeps the typed text until its Validated handler writes it.
                 this.guiPTB_ThresholdMeas.getProperty(1000.0f);
-                this.guiPTB_ThresholdCtrl.getProperty(1000.0f);
-                this.guiPTB_ThresholdAux.getProperty(1000.0f);
-                this.guiPTB_ThresholdRID.getProperty(1000.0f);
+                if (!this.guiPTB_ThresholdCtrl.ContainsFocus) this.guiPTB_ThresholdCtrl.getProperty(1000.0f);
+                if (!this.guiPTB_ThresholdAux.ContainsFocus) this.guiPTB_ThresholdAux.getProperty(1000.0f);
+                if (!this.guiPTB_ThresholdRID.ContainsFocus) this.guiPTB_ThresholdRID.getProperty(1000.0f);
             }
         }
 

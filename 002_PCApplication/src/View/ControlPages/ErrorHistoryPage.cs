@@ -57,6 +57,11 @@ namespace PC_Application.View.ControlPages
         private BindingSource a_oErrorLogBinding = new BindingSource();
         private System.Windows.Forms.WebBrowser a_oPrintingBrowser = new WebBrowser();
         private BackgroundWorker worker = new BackgroundWorker();
+        /// <summary>
+        /// Set when a load comes while one is running: that load is cancelled and a new one starts
+        /// when it has ended.
+        /// </summary>
+        private bool a_bReload = false;
 
 
         #endregion
@@ -96,10 +101,11 @@ namespace PC_Application.View.ControlPages
         #region Public Methods
         public void loadPageValues()
         { 
-            // A second request while loading only asks for cancellation; it does not queue a
-            // reload.
+            // A second request while loading cancels the running load; the completed handler then
+            // starts the new one.
             if(this.worker.IsBusy)
             { 
+                this.a_bReload = true;
                 this.worker.CancelAsync(); 
             }
             else
@@ -176,16 +182,15 @@ namespace PC_Application.View.ControlPages
 
                 // Reads every history slot by index; a slot with Date 0 is treated as empty and
                 // skipped, so the list only holds filled entries.
-                for (byte i = 0; i < 25; i++)
+                for (byte i = 0; i < 25 && !this.worker.CancellationPending; i++)
                 {
                     errorItem actualError = this.a_oDevice.Errors.viewErrorHistory(i);
 
                     if (actualError.Date != 0)
                     {
-                        this.a_oErrorItemList.Add(new ErrorLogAccessor(actualError));
-                        // Sorts and rebinds after each added entry so the grid fills
-                        // progressively; list changes from this worker thread are followed by a
-                        // marshalled rebind.
+                        // The bound list is changed on the UI thread only; it is sorted and
+                        // rebound after each added entry so the grid fills progressively.
+                        this.Invoke(new MethodInvoker(delegate { this.a_oErrorItemList.Add(new ErrorLogAccessor(actualError)); }));
                         this.updateErrorList();
                     }
 
@@ -215,6 +220,12 @@ namespace PC_Application.View.ControlPages
             if (a_oUpdateProgressBar != null)
             {
                 a_oUpdateProgressBar(this, 100);
+            }
+
+            if (this.a_bReload)
+            {
+                this.a_bReload = false;
+                this.worker.RunWorkerAsync();
             }
         }
 

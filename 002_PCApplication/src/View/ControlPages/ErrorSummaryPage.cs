@@ -37,6 +37,12 @@ namespace PC_Application.View.ControlPages
 
         private BackgroundWorker worker = new BackgroundWorker();
 
+        /// <summary>
+        /// Set when a load or a clear comes while a read is running: that read is cancelled and a
+        /// new one starts when it has ended.
+        /// </summary>
+        private bool a_bReload = false;
+
         #endregion
 
         #region Constructor
@@ -95,10 +101,11 @@ namespace PC_Application.View.ControlPages
         public void loadPageValues()
         {
             // RunWorkerAsync throws InvalidOperationException while the worker is busy. A call
-            // during a running read therefore only requests cancellation and does not start a
-            // second run.
+            // during a running read therefore cancels it, and the completed handler starts the
+            // new read.
             if (worker.IsBusy)
             {
+                a_bReload = true;
                 worker.CancelAsync();
             }
             else
@@ -187,19 +194,27 @@ namespace PC_Application.View.ControlPages
                 Byte jj;
                 foreach (Int32 i in errorCounter)
                 {
+                    // A Stop, load or clear request ends the read here.
+                    if (worker.CancellationPending)
+                    {
+                        e.Cancel = true;
+                        break;
+                    }
                     ii = i;
                     // A zero entry for a component is not read at all, but its progress step is
                     // still added below, so the bar stays consistent with val.
                     if (ii != 0)
                     {
                         // iterate through all lines
-                        for (jj = 0; jj < COMPONENT_ERROR_COUNT; jj++)
+                        for (jj = 0; jj < COMPONENT_ERROR_COUNT && !worker.CancellationPending; jj++)
                         {
                             try
                             {
                                 // Each record is wrapped as it is read, so the grid fills up entry
-                                // by entry instead of after the whole read.
-                                a_oServiceLogList.Add(new ServiceLogAccessor(a_oDevice.Errors.getErrorInfo(ii, jj)));
+                                // by entry instead of after the whole read. The bound list is
+                                // changed on the UI thread only.
+                                ServiceLogAccessor accessor = new ServiceLogAccessor(a_oDevice.Errors.getErrorInfo(ii, jj));
+                                this.Invoke(new MethodInvoker(() => a_oServiceLogList.Add(accessor)));
                                 updateErrorList();
 
                             }
@@ -250,7 +265,13 @@ namespace PC_Application.View.ControlPages
             if (UpdateProgressBar != null)
             {
                 UpdateProgressBar(this, 100);
-                guiKB_Refresh.Text = "&Refresh";
+            }
+            guiKB_Refresh.Text = "&Refresh";
+
+            if (a_bReload)
+            {
+                a_bReload = false;
+                worker.RunWorkerAsync();
             }
         }
 
@@ -318,6 +339,7 @@ namespace PC_Application.View.ControlPages
             // caption shows the action the next click will take.
             if (worker.IsBusy)
             {
+                a_bReload = false;
                 worker.CancelAsync();
                 guiKB_Refresh.Text = "&Refresh";
             }
@@ -348,8 +370,9 @@ namespace PC_Application.View.ControlPages
                 // reload/refresh ComponentErrorList
                 if (worker.IsBusy)
                 {
-                    // This follows the same rule as loadPageValues: a running read is only asked
-                    // to cancel, and no new one is started.
+                    // This follows the same rule as loadPageValues: a running read is cancelled
+                    // and a new one starts when it has ended.
+                    a_bReload = true;
                     worker.CancelAsync();
                 }
                 else

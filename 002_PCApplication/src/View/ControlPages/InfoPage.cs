@@ -148,13 +148,18 @@ namespace PC_Application.View.ControlPages
                 this.Invoke(new MethodInvoker(delegate { a_oModuleInfoList.Clear(); }));
 
                 LB_4700.EROA.System.System.sApplicationData t_sAppData = a_oDevice.System.getApplicationData();
-                guiKL_SoftwareName.Values.Text = t_sAppData.Name;
-                guiKL_SoftwareVersion.Values.ExtraText = t_sAppData.Version;
-                guiKL_SoftwareDate.Values.ExtraText = t_sAppData.Date;
                 // Only the low 24 bits of the unique id are shown. For example, 0x12ABCDEF shows
                 // as 11259375.
-                guiKL_DeviceID.Values.Text = (a_oDevice.System.UniqueId & 0xFFFFFF).ToString();
-                guiKL_RemoteInterface.Values.ExtraText = OrbInformation.getOrbId();
+                string t_osDeviceID = (a_oDevice.System.UniqueId & 0xFFFFFF).ToString();
+                // The labels are set on the UI thread.
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    guiKL_SoftwareName.Values.Text = t_sAppData.Name;
+                    guiKL_SoftwareVersion.Values.ExtraText = t_sAppData.Version;
+                    guiKL_SoftwareDate.Values.ExtraText = t_sAppData.Date;
+                    guiKL_DeviceID.Values.Text = t_osDeviceID;
+                    guiKL_RemoteInterface.Values.ExtraText = OrbInformation.getOrbId();
+                }));
                 t_iProgress += t_iStepUp; worker.ReportProgress(t_iProgress);
 
                 updateSerialNr(a_oDevice.System.SerialNr);
@@ -182,7 +187,9 @@ namespace PC_Application.View.ControlPages
                             t_sTestHeader = a_oDevice.Headers.getTestHeader((byte)t_uiIndex);
                         }
                         catch (Exception) { }
-                        a_oModuleInfoList.Add(new ModuleInfoAccessor(t_sModuleHeader, t_sManfHeader, t_sTestHeader));
+                        // The bound list is changed on the UI thread only.
+                        ModuleInfoAccessor t_oModuleInfo = new ModuleInfoAccessor(t_sModuleHeader, t_sManfHeader, t_sTestHeader);
+                        this.Invoke(new MethodInvoker(delegate { a_oModuleInfoList.Add(t_oModuleInfo); }));
                     }
                     catch (Exception)
                     {
@@ -195,7 +202,10 @@ namespace PC_Application.View.ControlPages
                     t_iProgress += t_iStepUp; worker.ReportProgress(t_iProgress);
                 }
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                KryptonMessageBox.Show("Error by loading page. Some values may be wrong!\nPlease close the page and try to open it again...", "Navigator", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
             finally
             {
                 // Runs even when an early read throws, so role-based visibility is always applied.
@@ -223,8 +233,7 @@ namespace PC_Application.View.ControlPages
         /// <param name="e">arguments</param>
         void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Always reports 100 on completion, even when reads failed and their exceptions were
-            // swallowed in DoWork.
+            // Always reports 100 on completion, also after a failed read that DoWork reported.
             if (UpdateProgressBar != null)
                 UpdateProgressBar(this, 100);
         }

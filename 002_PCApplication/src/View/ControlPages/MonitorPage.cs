@@ -223,8 +223,10 @@ namespace PC_Application.View.ControlPages
         {
             // Modal dialog owned by this page; it works on the same device object that the page
             // reads from.
-            FormDateTime tmpform = new FormDateTime(a_oDevice);
-            tmpform.ShowDialog(this);
+            using (FormDateTime tmpform = new FormDateTime(a_oDevice))
+            {
+                tmpform.ShowDialog(this);
+            }
         }
 
         #endregion

@@ -280,9 +280,8 @@ namespace PC_Application.View.ControlPages
 
             try
             {
-                // The record count is read for plateau 0, while the records below are read for
-                // a_btPlateauNumber; both are the same only while that number stays 0.
-                Byte s_btPlateauRecordsCount = this.a_oDevice.Plateau.getPlateauRecNumber(0);
+                // The record count and the records below are read for the page's plateau.
+                Byte s_btPlateauRecordsCount = this.a_oDevice.Plateau.getPlateauRecNumber(this.a_btPlateauNumber);
                 
                 s_iRestPercent = s_iRestPercent + s_iPercentageOfOne;
                 this.worker.ReportProgress(s_iRestPercent);
@@ -300,7 +299,8 @@ namespace PC_Application.View.ControlPages
                     // plotted.
                     if (sPlateauRecord.HV != 0)
                     {
-                        this.a_oPlateauDataList.Add(new PlateauAccessor(sPlateauRecord));
+                        // The bound list is changed on the UI thread only.
+                        this.Invoke(new MethodInvoker(() => this.a_oPlateauDataList.Add(new PlateauAccessor(sPlateauRecord))));
 
                         // The table and the graph are refreshed after each record so the curves
                         // build up while the records load.

@@ -72,6 +72,10 @@ namespace PC_Application.View.ControlPages
             {
                 this.components.Dispose();
             }
+            if (disposing)
+            {
+                this.a_oPt100_Adjustment.Dispose();
+            }
             base.Dispose(disposing);
         }
         #endregion

@@ -11,16 +11,15 @@ namespace LB_4700.DataHandler.Util
         public static double dateTimeToSeconds(int p_iBaseYear, DateTime p_oDateTime)
         {
             double beginDateTime = new DateTime(p_iBaseYear, 1, 1).ToOADate();
-            // Abs makes dates before the base year give positive seconds, so they cannot be told
-            // apart from dates after it.
-            double duration = Math.Abs(p_oDateTime.ToOADate() - beginDateTime);
+            // Dates before the base year give negative seconds.
+            double duration = p_oDateTime.ToOADate() - beginDateTime;
             return (duration * (24 * 60 * 60));
         }
 
         public static double dateTimeToSeconds(int p_iBaseYear)
         {
             double beginDateTime = new DateTime(p_iBaseYear, 1, 1).ToOADate();
-            double duration = Math.Abs(DateTime.Now.ToOADate() - beginDateTime);
+            double duration = DateTime.Now.ToOADate() - beginDateTime;
             return (duration * (24 * 60 * 60));
         }
 
