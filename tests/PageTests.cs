@@ -228,8 +228,7 @@ namespace LB4700.Tests
                 Assert.DoesNotContain("Errors.getErrorInfo(0,", device.Log);
 
                 // Refresh, then Stop at once: the read ends before any record.
-                System.ComponentModel.BackgroundWorker worker = (System.ComponentModel.BackgroundWorker)typeof(ErrorSummaryPage)
-                    .GetField("worker", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(host.Page);
+                System.ComponentModel.BackgroundWorker worker = host.Worker;
                 KryptonButton refresh = host.find<KryptonButton>("guiKB_Refresh");
                 string log = device.Log;
                 refresh.PerformClick();

@@ -149,12 +149,23 @@ namespace LB4700.Tests
         }
 
         /// <summary>
+        /// The page's loader.
+        /// </summary>
+        public System.ComponentModel.BackgroundWorker Worker
+        {
+            get
+            {
+                return (System.ComponentModel.BackgroundWorker)Page.GetType()
+                    .GetField("worker", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Page);
+            }
+        }
+
+        /// <summary>
         /// loadPageValues, then pumps until the page's worker has finished.
         /// </summary>
         public void load()
         {
-            System.ComponentModel.BackgroundWorker worker = (System.ComponentModel.BackgroundWorker)Page.GetType()
-                .GetField("worker", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Page);
+            System.ComponentModel.BackgroundWorker worker = Worker;
             Progress = -1;
             ((PC_Application.View.ControlPages.ControlPage)Page).loadPageValues();
             UiHelper.pumpUntil(() => !worker.IsBusy && Progress == 100);
