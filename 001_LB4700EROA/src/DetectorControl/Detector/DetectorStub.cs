@@ -22,7 +22,7 @@ namespace LB_4700.EROA.DetectorControl.Detector
         {
             get
             {
-                return base.getFloatValue(-1117832639);
+                return base.getFloatValue((int)eDetectorFunctionCodes.eDetectorFC_get_MeasurementCps);
             }
         }
 
@@ -30,7 +30,7 @@ namespace LB_4700.EROA.DetectorControl.Detector
         {
             get
             {
-                return base.getFloatValue(-173999676);
+                return base.getFloatValue((int)eDetectorFunctionCodes.eDetectorFC_get_ControlCps);
             }
         }
 
@@ -38,7 +38,7 @@ namespace LB_4700.EROA.DetectorControl.Detector
         {
             get
             {
-                return base.getFloatValue(174247568);
+                return base.getFloatValue((int)eDetectorFunctionCodes.eDetectorFC_get_AuxiliaryCps);
             }
         }
 
@@ -50,11 +50,11 @@ namespace LB_4700.EROA.DetectorControl.Detector
         {
             get
             {
-                return base.getFloatValue(2067347984);
+                return base.getFloatValue((int)eDetectorFunctionCodes.eDetectorFC_get_MeasurementRC);
             }
             set
             {
-                base.setFloatValue(value, -1767641156);
+                base.setFloatValue(value, (int)eDetectorFunctionCodes.eDetectorFC_set_MeasurementRC);
             }
         }
 
@@ -62,11 +62,11 @@ namespace LB_4700.EROA.DetectorControl.Detector
         {
             get
             {
-                return base.getFloatValue(922941873);
+                return base.getFloatValue((int)eDetectorFunctionCodes.eDetectorFC_get_ControlRC);
             }
             set
             {
-                base.setFloatValue(value, 923520165);
+                base.setFloatValue(value, (int)eDetectorFunctionCodes.eDetectorFC_set_ControlRC);
             }
         }
 
@@ -74,11 +74,11 @@ namespace LB_4700.EROA.DetectorControl.Detector
         {
             get
             {
-                return base.getFloatValue(1737292155);
+                return base.getFloatValue((int)eDetectorFunctionCodes.eDetectorFC_get_AuxiliaryRC);
             }
             set
             {
-                base.setFloatValue(value, 1748356967);
+                base.setFloatValue(value, (int)eDetectorFunctionCodes.eDetectorFC_set_AuxiliaryRC);
             }
         }
 
@@ -86,11 +86,11 @@ namespace LB_4700.EROA.DetectorControl.Detector
         {
             get
             {
-                return base.getFloatValue(-1725684814);
+                return base.getFloatValue((int)eDetectorFunctionCodes.eDetectorFC_get_HV_Default);
             }
             set
             {
-                base.setFloatValue(value, -1725123146);
+                base.setFloatValue(value, (int)eDetectorFunctionCodes.eDetectorFC_set_HV_Default);
             }
         }
 
@@ -98,11 +98,11 @@ namespace LB_4700.EROA.DetectorControl.Detector
         {
             get
             {
-                return base.getFloatValue(-1192776718);
+                return base.getFloatValue((int)eDetectorFunctionCodes.eDetectorFC_get_HV_Manual);
             }
             set
             {
-                base.setFloatValue(value, -1192214802);
+                base.setFloatValue(value, (int)eDetectorFunctionCodes.eDetectorFC_set_HV_Manual);
             }
         }
 
@@ -110,7 +110,7 @@ namespace LB_4700.EROA.DetectorControl.Detector
         {
             get
             {
-                return base.getFloatValue(1473883160);
+                return base.getFloatValue((int)eDetectorFunctionCodes.eDetectorFC_get_HV_Actual);
             }
         }
 
@@ -118,7 +118,7 @@ namespace LB_4700.EROA.DetectorControl.Detector
         {
             get
             {
-                return base.getFloatValue(744384337);
+                return base.getFloatValue((int)eDetectorFunctionCodes.eDetectorFC_get_HV_Average);
             }
         }
 
@@ -126,11 +126,11 @@ namespace LB_4700.EROA.DetectorControl.Detector
         {
             get
             {
-                return base.getFloatValue(1556273786);
+                return base.getFloatValue((int)eDetectorFunctionCodes.eDetectorFC_get_HV_AverageRC);
             }
             set
             {
-                base.setFloatValue(value, 1552772222);
+                base.setFloatValue(value, (int)eDetectorFunctionCodes.eDetectorFC_set_HV_AverageRC);
             }
         }
 
@@ -138,11 +138,11 @@ namespace LB_4700.EROA.DetectorControl.Detector
         {
             get
             {
-                return base.getByteValue(445506692);
+                return base.getByteValue((int)eDetectorFunctionCodes.eDetectorFC_get_WorkMode);
             }
             set
             {
-                base.setByteValue(value, 445525448);
+                base.setByteValue(value, (int)eDetectorFunctionCodes.eDetectorFC_set_WorkMode);
             }
         }
 
@@ -150,11 +150,11 @@ namespace LB_4700.EROA.DetectorControl.Detector
         {
             get
             {
-                return base.getByteValue(-233891108);
+                return base.getByteValue((int)eDetectorFunctionCodes.eDetectorFC_get_DetectorCode);
             }
             set
             {
-                base.setByteValue(value, -234484680);
+                base.setByteValue(value, (int)eDetectorFunctionCodes.eDetectorFC_set_DetectorCode);
             }
         }
 
@@ -162,7 +162,7 @@ namespace LB_4700.EROA.DetectorControl.Detector
         {
             get
             {
-                return base.getByteValue(14557236);
+                return base.getByteValue((int)eDetectorFunctionCodes.eDetectorFC_get_HV_Control);
             }
         }
 
@@ -170,7 +170,7 @@ namespace LB_4700.EROA.DetectorControl.Detector
         {
             get
             {
-                return base.getString32Value(342874579);
+                return base.getString32Value((int)eDetectorFunctionCodes.eDetectorFC_get_Descriptor);
             }
         }
 
@@ -178,7 +178,7 @@ namespace LB_4700.EROA.DetectorControl.Detector
         {
             get
             {
-                return base.getFloatValue(-849689947);
+                return base.getFloatValue((int)eDetectorFunctionCodes.eDetectorFC_get_ThMeasurement);
             }
         }
 
@@ -186,11 +186,11 @@ namespace LB_4700.EROA.DetectorControl.Detector
         {
             get
             {
-                return base.getFloatValue(1319354550);
+                return base.getFloatValue((int)eDetectorFunctionCodes.eDetectorFC_get_ThControl);
             }
             set
             {
-                base.setFloatValue(value, 1319973618);
+                base.setFloatValue(value, (int)eDetectorFunctionCodes.eDetectorFC_set_ThControl);
             }
         }
 
@@ -198,12 +198,12 @@ namespace LB_4700.EROA.DetectorControl.Detector
         {
             get
             {
-                return base.getFloatValue(-1960291902);
+                return base.getFloatValue((int)eDetectorFunctionCodes.eDetectorFC_get_ThAuxiliary);
             }
 
             set
             {
-                base.setFloatValue(value, -1961508354);
+                base.setFloatValue(value, (int)eDetectorFunctionCodes.eDetectorFC_set_ThAuxiliary);
             }
         }
 
@@ -211,11 +211,11 @@ namespace LB_4700.EROA.DetectorControl.Detector
         {
             get
             {
-                return base.getFloatValue(432296946);
+                return base.getFloatValue((int)eDetectorFunctionCodes.eDetectorFC_get_ThRID);
             }
             set
             {
-                base.setFloatValue(value, 432315702);
+                base.setFloatValue(value, (int)eDetectorFunctionCodes.eDetectorFC_set_ThRID);
             }
         }
 
@@ -226,7 +226,7 @@ namespace LB_4700.EROA.DetectorControl.Detector
         /// </summary>
         public void setPrimaryPU(PileUp p_stData)
         {
-            EIOP_DataPacket oDataPacket = base.prepareDataRequest(1243453569);
+            EIOP_DataPacket oDataPacket = base.prepareDataRequest((int)eDetectorFunctionCodes.eDetectorFC_setPrimaryPU);
             oDataPacket.writeFloat(p_stData.A);
             oDataPacket.writeFloat(p_stData.B);
             oDataPacket.writeFloat(p_stData.LowLimit);
@@ -246,7 +246,7 @@ namespace LB_4700.EROA.DetectorControl.Detector
 
         public PileUp getPrimaryPU()
         {
-            EIOP_DataPacket oDataPacket = base.prepareDataRequest(1243432813);
+            EIOP_DataPacket oDataPacket = base.prepareDataRequest((int)eDetectorFunctionCodes.eDetectorFC_getPrimaryPU);
             lock (a_oORB.CommunicationInterface)
             {
                 base.sendDataRequest(oDataPacket);
@@ -269,7 +269,7 @@ namespace LB_4700.EROA.DetectorControl.Detector
         /// </summary>
         public void setSecondaryPU(PileUp p_stData)
         {
-            EIOP_DataPacket oDataPacket = base.prepareDataRequest(487165037);
+            EIOP_DataPacket oDataPacket = base.prepareDataRequest((int)eDetectorFunctionCodes.eDetectorFC_setSecondaryPU);
             oDataPacket.writeFloat(p_stData.A);
             oDataPacket.writeFloat(p_stData.B);
             oDataPacket.writeFloat(p_stData.LowLimit);
@@ -284,7 +284,7 @@ namespace LB_4700.EROA.DetectorControl.Detector
 
         public PileUp getSecondaryPU()
         {
-            EIOP_DataPacket oDataPacket = base.prepareDataRequest(488076345);
+            EIOP_DataPacket oDataPacket = base.prepareDataRequest((int)eDetectorFunctionCodes.eDetectorFC_getSecondaryPU);
             lock (a_oORB.CommunicationInterface)
             {
                 base.sendDataRequest(oDataPacket);
@@ -301,7 +301,7 @@ namespace LB_4700.EROA.DetectorControl.Detector
 
         public void setPrimaryPID(PID p_stData)
         {
-            EIOP_DataPacket oDataPacket = base.prepareDataRequest(1405648804);
+            EIOP_DataPacket oDataPacket = base.prepareDataRequest((int)eDetectorFunctionCodes.eDetectorFC_setPrimaryPID);
             oDataPacket.writeFloat(p_stData.P);
             oDataPacket.writeFloat(p_stData.I);
             lock (a_oORB.CommunicationInterface)
@@ -314,7 +314,7 @@ namespace LB_4700.EROA.DetectorControl.Detector
 
         public PID getPrimaryPID()
         {
-            EIOP_DataPacket oDataPacket = base.prepareDataRequest(1404963864);
+            EIOP_DataPacket oDataPacket = base.prepareDataRequest((int)eDetectorFunctionCodes.eDetectorFC_getPrimaryPID);
             lock (a_oORB.CommunicationInterface)
             {
                 base.sendDataRequest(oDataPacket);
@@ -329,7 +329,7 @@ namespace LB_4700.EROA.DetectorControl.Detector
 
         public void setSecondaryPID(PID p_stData)
         {
-            EIOP_DataPacket oDataPacket = base.prepareDataRequest(-221474357);
+            EIOP_DataPacket oDataPacket = base.prepareDataRequest((int)eDetectorFunctionCodes.eDetectorFC_setSecondaryPID);
             oDataPacket.writeFloat(p_stData.P);
             oDataPacket.writeFloat(p_stData.I);
             lock (a_oORB.CommunicationInterface)
@@ -342,7 +342,7 @@ namespace LB_4700.EROA.DetectorControl.Detector
 
         public PID getSecondaryPID()
         {
-            EIOP_DataPacket oDataPacket = base.prepareDataRequest(-222135913);
+            EIOP_DataPacket oDataPacket = base.prepareDataRequest((int)eDetectorFunctionCodes.eDetectorFC_getSecondaryPID);
             lock (a_oORB.CommunicationInterface)
             {
                 base.sendDataRequest(oDataPacket);
@@ -361,7 +361,7 @@ namespace LB_4700.EROA.DetectorControl.Detector
         /// </summary>
         public void setTempLimits(TempLimits p_stData)
         {
-            EIOP_DataPacket oDataPacket = base.prepareDataRequest(-920034219);
+            EIOP_DataPacket oDataPacket = base.prepareDataRequest((int)eDetectorFunctionCodes.eDetectorFC_setTempLimits);
             oDataPacket.writeFloat(p_stData.Minimum);
             oDataPacket.writeFloat(p_stData.Maximum);
             lock (a_oORB.CommunicationInterface)
@@ -374,7 +374,7 @@ namespace LB_4700.EROA.DetectorControl.Detector
 
         public TempLimits getTempLimits()
         {
-            EIOP_DataPacket oDataPacket = base.prepareDataRequest(-920695799);
+            EIOP_DataPacket oDataPacket = base.prepareDataRequest((int)eDetectorFunctionCodes.eDetectorFC_getTempLimits);
             lock (a_oORB.CommunicationInterface)
             {
                 base.sendDataRequest(oDataPacket);
@@ -393,7 +393,7 @@ namespace LB_4700.EROA.DetectorControl.Detector
         /// </summary>
         public void setStaticData(DetStaticData p_stData)
         {
-            EIOP_DataPacket oDataPacket = base.prepareDataRequest(1007954144);
+            EIOP_DataPacket oDataPacket = base.prepareDataRequest((int)eDetectorFunctionCodes.eDetectorFC_setStaticData);
             oDataPacket.writeByte(p_stData.DetectorCode);
             oDataPacket.writeFloat(p_stData.HV_Default);
             oDataPacket.writeFloat(p_stData.HV_Manual);
@@ -407,7 +407,7 @@ namespace LB_4700.EROA.DetectorControl.Detector
 
         public DetStaticData getStaticData()
         {
-            EIOP_DataPacket oDataPacket = base.prepareDataRequest(1007261540);
+            EIOP_DataPacket oDataPacket = base.prepareDataRequest((int)eDetectorFunctionCodes.eDetectorFC_getStaticData);
             lock (a_oORB.CommunicationInterface)
             {
                 base.sendDataRequest(oDataPacket);
@@ -429,7 +429,7 @@ namespace LB_4700.EROA.DetectorControl.Detector
         /// </summary>
         public DetDynamicData getDynamicData()
         {
-            EIOP_DataPacket oDataPacket = base.prepareDataRequest(1268427810);
+            EIOP_DataPacket oDataPacket = base.prepareDataRequest((int)eDetectorFunctionCodes.eDetectorFC_getDynamicData);
             lock (a_oORB.CommunicationInterface)
             {
                 base.sendDataRequest(oDataPacket);

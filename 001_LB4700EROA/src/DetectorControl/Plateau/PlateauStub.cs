@@ -22,7 +22,7 @@ namespace LB_4700.EROA.DetectorControl.Plateau
         /// </summary>
         public void setPlateauSetup(PlateauSetup p_stSetup)
         {
-            EIOP_DataPacket oDataPacket = base.prepareDataRequest(-266825355);
+            EIOP_DataPacket oDataPacket = base.prepareDataRequest((int)ePlateauFunctionCodes.ePlateauFC_setPlateauSetup);
             oDataPacket.writeInt(p_stSetup.PlateauStart);
             oDataPacket.writeInt(p_stSetup.PlateauEnd);
             oDataPacket.writeInt(p_stSetup.PlateauStep);
@@ -37,7 +37,7 @@ namespace LB_4700.EROA.DetectorControl.Plateau
 
         public PlateauSetup getPlateauSetup()
         {
-            EIOP_DataPacket oDataPacket = base.prepareDataRequest(-265364159);
+            EIOP_DataPacket oDataPacket = base.prepareDataRequest((int)ePlateauFunctionCodes.ePlateauFC_getPlateauSetup);
             lock (a_oORB.CommunicationInterface)
             {
                 base.sendDataRequest(oDataPacket);
@@ -58,7 +58,7 @@ namespace LB_4700.EROA.DetectorControl.Plateau
         /// </summary>
         public PlateauRecord getPlateauRecord(Byte p_btPlateauNumber, Byte p_btRecordNumber)
         {
-            EIOP_DataPacket oDataPacket = base.prepareDataRequest(-1673719099);
+            EIOP_DataPacket oDataPacket = base.prepareDataRequest((int)ePlateauFunctionCodes.ePlateauFC_getPlateauRecord);
             oDataPacket.writeByte(p_btPlateauNumber);
             oDataPacket.writeByte(p_btRecordNumber);
             lock (a_oORB.CommunicationInterface)
@@ -81,7 +81,7 @@ namespace LB_4700.EROA.DetectorControl.Plateau
         /// </summary>
         public Byte getPlateauRecNumber(Byte p_btPlateauNumber)
         {
-            EIOP_DataPacket oDataPacket = base.prepareDataRequest(863593060);
+            EIOP_DataPacket oDataPacket = base.prepareDataRequest((int)ePlateauFunctionCodes.ePlateauFC_getPlateauRecNumber);
             oDataPacket.writeByte(p_btPlateauNumber);
             lock (a_oORB.CommunicationInterface)
             {
@@ -97,7 +97,7 @@ namespace LB_4700.EROA.DetectorControl.Plateau
         /// </summary>
         public Double getPlateauDate(Byte p_btPlateauNumber)
         {
-            EIOP_DataPacket oDataPacket = base.prepareDataRequest(1796031140);
+            EIOP_DataPacket oDataPacket = base.prepareDataRequest((int)ePlateauFunctionCodes.ePlateauFC_getPlateauDate);
             oDataPacket.writeByte(p_btPlateauNumber);
             lock (a_oORB.CommunicationInterface)
             {
@@ -113,7 +113,7 @@ namespace LB_4700.EROA.DetectorControl.Plateau
         /// </summary>
         public void restoreWorkMode()
         {
-            EIOP_DataPacket oDataPacket = base.prepareDataRequest(-738016849);
+            EIOP_DataPacket oDataPacket = base.prepareDataRequest((int)ePlateauFunctionCodes.ePlateauFC_restoreWorkMode);
             lock (a_oORB.CommunicationInterface)
             {
                 base.sendDataRequest(oDataPacket);

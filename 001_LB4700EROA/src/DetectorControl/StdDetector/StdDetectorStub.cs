@@ -19,11 +19,11 @@ namespace LB_4700.EROA.DetectorControl.StdDetector
         {
             get
             {
-                return base.getByteValue(535202646);
+                return base.getByteValue((int)eStdDetectorFunctionCodes.eStdDetectorFC_get_Code);
             }
             set
             {
-                base.setByteValue(value, 535203178);
+                base.setByteValue(value, (int)eStdDetectorFunctionCodes.eStdDetectorFC_set_Code);
             }
         }
 
@@ -35,7 +35,7 @@ namespace LB_4700.EROA.DetectorControl.StdDetector
         {
             get
             {
-                return base.getString32Value(342874579);
+                return base.getString32Value((int)eStdDetectorFunctionCodes.eStdDetectorFC_get_Descriptor);
             }
         }
 
@@ -44,11 +44,11 @@ namespace LB_4700.EROA.DetectorControl.StdDetector
         {
             get
             {
-                return base.getByteValue(-677863897);
+                return base.getByteValue((int)eStdDetectorFunctionCodes.eStdDetectorFC_get_BiasVoltageState);
             }
             set
             {
-                base.setByteValue(value, -675828293);
+                base.setByteValue(value, (int)eStdDetectorFunctionCodes.eStdDetectorFC_set_BiasVoltageState);
             }
         }
 
@@ -57,11 +57,11 @@ namespace LB_4700.EROA.DetectorControl.StdDetector
         {
             get
             {
-                return base.getFloatValue(352678188);
+                return base.getFloatValue((int)eStdDetectorFunctionCodes.eStdDetectorFC_get_BiasVoltageDefault);
             }
             set
             {
-                base.setFloatValue(value, 416313176);
+                base.setFloatValue(value, (int)eStdDetectorFunctionCodes.eStdDetectorFC_set_BiasVoltageDefault);
             }
         }
 
@@ -70,11 +70,11 @@ namespace LB_4700.EROA.DetectorControl.StdDetector
         {
             get
             {
-                return base.getFloatValue(-462975548);
+                return base.getFloatValue((int)eStdDetectorFunctionCodes.eStdDetectorFC_get_BiasVoltageManual);
             }
             set
             {
-                base.setFloatValue(value, -391476488);
+                base.setFloatValue(value, (int)eStdDetectorFunctionCodes.eStdDetectorFC_set_BiasVoltageManual);
             }
         }
 
@@ -87,7 +87,7 @@ namespace LB_4700.EROA.DetectorControl.StdDetector
         {
             get
             {
-                return base.getFloatValue(31050903);
+                return base.getFloatValue((int)eStdDetectorFunctionCodes.eStdDetectorFC_get_BiasVoltageNominal);
             }
         }
 
@@ -96,7 +96,7 @@ namespace LB_4700.EROA.DetectorControl.StdDetector
         {
             get
             {
-                return base.getFloatValue(1243584359);
+                return base.getFloatValue((int)eStdDetectorFunctionCodes.eStdDetectorFC_get_BiasVoltageAvg);
             }
         }
 
@@ -105,7 +105,7 @@ namespace LB_4700.EROA.DetectorControl.StdDetector
         {
             get
             {
-                return base.getFloatValue(-1101555845);
+                return base.getFloatValue((int)eStdDetectorFunctionCodes.eStdDetectorFC_get_BiasVoltageFb);
             }
         }
         
@@ -114,7 +114,7 @@ namespace LB_4700.EROA.DetectorControl.StdDetector
         {
             get
             {
-                return base.getFloatValue(1699951751);
+                return base.getFloatValue((int)eStdDetectorFunctionCodes.eStdDetectorFC_get_BiasVoltageFrontEndFb);
             }
         }
 
@@ -123,7 +123,7 @@ namespace LB_4700.EROA.DetectorControl.StdDetector
         {
             get
             {
-                return base.getFloatValue(290446441);
+                return base.getFloatValue((int)eStdDetectorFunctionCodes.eStdDetectorFC_get_BiasCurrentFrontEndFb);
             }
         }
 
@@ -132,7 +132,7 @@ namespace LB_4700.EROA.DetectorControl.StdDetector
         {
             get
             {
-                return base.getFloatValue(1632645962);
+                return base.getFloatValue((int)eStdDetectorFunctionCodes.eStdDetectorFC_get_RawMeasCps1);
             }
         }
 
@@ -141,7 +141,7 @@ namespace LB_4700.EROA.DetectorControl.StdDetector
         {
             get
             {
-                return base.getFloatValue(1229361435);
+                return base.getFloatValue((int)eStdDetectorFunctionCodes.eStdDetectorFC_get_RawMeasCps2);
             }
         }
 
@@ -150,7 +150,7 @@ namespace LB_4700.EROA.DetectorControl.StdDetector
         {
             get
             {
-                return base.getFloatValue(-232193420);
+                return base.getFloatValue((int)eStdDetectorFunctionCodes.eStdDetectorFC_get_FilteredMeasCps);
             }
         }
 
@@ -159,7 +159,7 @@ namespace LB_4700.EROA.DetectorControl.StdDetector
         {
             get
             {
-                return base.getFloatValue(380251293);
+                return base.getFloatValue((int)eStdDetectorFunctionCodes.eStdDetectorFC_get_ThresholdMeasFb1);
             }
         }
 
@@ -168,7 +168,7 @@ namespace LB_4700.EROA.DetectorControl.StdDetector
         {
             get
             {
-                return base.getFloatValue(-1576063843);
+                return base.getFloatValue((int)eStdDetectorFunctionCodes.eStdDetectorFC_get_ThresholdMeasFb2);
             }
         }
 
@@ -177,7 +177,7 @@ namespace LB_4700.EROA.DetectorControl.StdDetector
         {
             get
             {
-                return base.getFloatValue(1995641302);
+                return base.getFloatValue((int)eStdDetectorFunctionCodes.eStdDetectorFC_get_RawCtrlCps1);
             }
         }
 
@@ -186,7 +186,7 @@ namespace LB_4700.EROA.DetectorControl.StdDetector
         {
             get
             {
-                return base.getFloatValue(429557361);
+                return base.getFloatValue((int)eStdDetectorFunctionCodes.eStdDetectorFC_get_RawCtrlCps2);
             }
         }
 
@@ -195,7 +195,7 @@ namespace LB_4700.EROA.DetectorControl.StdDetector
         {
             get
             {
-                return base.getFloatValue(-1919908847);
+                return base.getFloatValue((int)eStdDetectorFunctionCodes.eStdDetectorFC_get_FilteredCtrlCps);
             }
         }
 
@@ -204,7 +204,7 @@ namespace LB_4700.EROA.DetectorControl.StdDetector
         {
             get
             {
-                return base.getFloatValue(1464132217);
+                return base.getFloatValue((int)eStdDetectorFunctionCodes.eStdDetectorFC_get_ThresholdCtrlFb1);
             }
         }
 
@@ -213,7 +213,7 @@ namespace LB_4700.EROA.DetectorControl.StdDetector
         {
             get
             {
-                return base.getFloatValue(-874519943);
+                return base.getFloatValue((int)eStdDetectorFunctionCodes.eStdDetectorFC_get_ThresholdCtrlFb2);
             }
         }
 
@@ -222,7 +222,7 @@ namespace LB_4700.EROA.DetectorControl.StdDetector
         {
             get
             {
-                return base.getFloatValue(2108659288);
+                return base.getFloatValue((int)eStdDetectorFunctionCodes.eStdDetectorFC_get_RawCosmicCps1);
             }
         }
 
@@ -235,7 +235,7 @@ namespace LB_4700.EROA.DetectorControl.StdDetector
         {
             get
             {
-                return base.getFloatValue(2108659291);
+                return base.getFloatValue((int)eStdDetectorFunctionCodes.eStdDetectorFC_get_RawCosmicCps2);
             }
         }
 
@@ -244,7 +244,7 @@ namespace LB_4700.EROA.DetectorControl.StdDetector
         {
             get
             {
-                return base.getFloatValue(-1293093146);
+                return base.getFloatValue((int)eStdDetectorFunctionCodes.eStdDetectorFC_get_FilteredCosmicCps);
             }
         }
 
@@ -253,7 +253,7 @@ namespace LB_4700.EROA.DetectorControl.StdDetector
         {
             get
             {
-                return base.getFloatValue(-1861310099);
+                return base.getFloatValue((int)eStdDetectorFunctionCodes.eStdDetectorFC_get_ThresholdCosmicFb1);
             }
         }
 
@@ -262,7 +262,7 @@ namespace LB_4700.EROA.DetectorControl.StdDetector
         {
             get
             {
-                return base.getFloatValue(-1861375635);
+                return base.getFloatValue((int)eStdDetectorFunctionCodes.eStdDetectorFC_get_ThresholdCosmicFb2);
             }
         }
 
@@ -275,7 +275,7 @@ namespace LB_4700.EROA.DetectorControl.StdDetector
         /// </summary>
         public void setThresholdMeas(Single p_fVoltage)
         {
-            EIOP_DataPacket oDataPacket = base.prepareDataRequest(633328620);
+            EIOP_DataPacket oDataPacket = base.prepareDataRequest((int)eStdDetectorFunctionCodes.eStdDetectorFC_setThresholdMeas);
             oDataPacket.writeFloat(p_fVoltage);
             // This keeps the send and the receive paired under the shared channel lock.
             lock (a_oORB.CommunicationInterface)
@@ -288,7 +288,7 @@ namespace LB_4700.EROA.DetectorControl.StdDetector
 
         public void setThresholdCtrl(Single p_fVoltage)
         {
-            EIOP_DataPacket oDataPacket = base.prepareDataRequest(2014292235);
+            EIOP_DataPacket oDataPacket = base.prepareDataRequest((int)eStdDetectorFunctionCodes.eStdDetectorFC_setThresholdCtrl);
             oDataPacket.writeFloat(p_fVoltage);
             lock (a_oORB.CommunicationInterface)
             {
@@ -300,7 +300,7 @@ namespace LB_4700.EROA.DetectorControl.StdDetector
         
         public void setThresholdCosmic(Single p_fVoltage)
         {
-            EIOP_DataPacket oDataPacket = base.prepareDataRequest(-1109014035);
+            EIOP_DataPacket oDataPacket = base.prepareDataRequest((int)eStdDetectorFunctionCodes.eStdDetectorFC_setThresholdCosmic);
             oDataPacket.writeFloat(p_fVoltage);
             lock (a_oORB.CommunicationInterface)
             {

@@ -21,7 +21,7 @@ namespace LB_4700.EROA.DetectorControl.StdDetectorExt
         {
             get
             {
-            	return base.getByteValue(-870528727);
+            	return base.getByteValue((int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_get_BiasVoltageMode);
             }
         }
 
@@ -30,7 +30,7 @@ namespace LB_4700.EROA.DetectorControl.StdDetectorExt
         {
             get
             {
-            	return base.getByteValue(1198852488);
+            	return base.getByteValue((int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_get_BiasVoltageSubMode);
             }
         }
 
@@ -39,11 +39,11 @@ namespace LB_4700.EROA.DetectorControl.StdDetectorExt
         {
             get
             {
-                return base.getFloatValue(1067529336);
+                return base.getFloatValue((int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_get_TimeConstBiasVoltageAvg);
             }
             set
             {
-                base.setFloatValue(value, -461234728);
+                base.setFloatValue(value, (int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_set_TimeConstBiasVoltageAvg);
             }
         }
 
@@ -52,11 +52,11 @@ namespace LB_4700.EROA.DetectorControl.StdDetectorExt
         {
             get
             {
-                return base.getFloatValue(1392926150);
+                return base.getFloatValue((int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_get_TimeConstMeas);
             }
             set
             {
-                base.setFloatValue(value, 1374419418);
+                base.setFloatValue(value, (int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_set_TimeConstMeas);
             }
         }
 
@@ -65,11 +65,11 @@ namespace LB_4700.EROA.DetectorControl.StdDetectorExt
         {
             get
             {
-                return base.getFloatValue(1911654582);
+                return base.getFloatValue((int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_get_TimeConstCtrl);
             }
             set
             {
-                base.setFloatValue(value, 1927750882);
+                base.setFloatValue(value, (int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_set_TimeConstCtrl);
             }
         }
 
@@ -78,11 +78,11 @@ namespace LB_4700.EROA.DetectorControl.StdDetectorExt
         {
             get
             {
-                return base.getFloatValue(-172120444);
+                return base.getFloatValue((int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_get_TimeConstCosmic);
             }
             set
             {
-                base.setFloatValue(value, -152878416);
+                base.setFloatValue(value, (int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_set_TimeConstCosmic);
             }
         }
 
@@ -91,11 +91,11 @@ namespace LB_4700.EROA.DetectorControl.StdDetectorExt
         {
             get
             {
-                return base.getFloatValue(719184684);
+                return base.getFloatValue((int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_get_ZeroTimeOutMeas);
             }
             set
             {
-                base.setFloatValue(value, 673997528);
+                base.setFloatValue(value, (int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_set_ZeroTimeOutMeas);
             }
         }
 
@@ -104,11 +104,11 @@ namespace LB_4700.EROA.DetectorControl.StdDetectorExt
         {
             get
             {
-                return base.getFloatValue(-1564035024);
+                return base.getFloatValue((int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_get_ZeroTimeOutCtrl);
             }
             set
             {
-                base.setFloatValue(value, -1611188228);
+                base.setFloatValue(value, (int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_set_ZeroTimeOutCtrl);
             }
         }
 
@@ -117,13 +117,13 @@ namespace LB_4700.EROA.DetectorControl.StdDetectorExt
         {
             get
             {
-                return base.getFloatValue(-845826647);
+                return base.getFloatValue((int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_get_ZeroTimeOutCosmic);
             }
             // Here the setter id is not near the getter id, unlike most pairs. Each id has to be
             // taken individually rather than derived from its partner.
             set
             {
-                base.setFloatValue(value, 1897409894);
+                base.setFloatValue(value, (int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_set_ZeroTimeOutCosmic);
             }
         }
         
@@ -136,11 +136,11 @@ namespace LB_4700.EROA.DetectorControl.StdDetectorExt
         {
             get
             {
-                return base.getFloatValue(353838448);
+                return base.getFloatValue((int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_get_PileUp1);
             }
             set
             {
-                base.setFloatValue(value, 353856956);
+                base.setFloatValue(value, (int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_set_PileUp1);
             }
         }
 
@@ -149,11 +149,11 @@ namespace LB_4700.EROA.DetectorControl.StdDetectorExt
         {
             get
             {
-                return base.getFloatValue(-1759773233);
+                return base.getFloatValue((int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_get_Ratio1);
             }
             set
             {
-                base.setFloatValue(value, -1759754501);
+                base.setFloatValue(value, (int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_set_Ratio1);
             }
         }
 
@@ -162,11 +162,11 @@ namespace LB_4700.EROA.DetectorControl.StdDetectorExt
         {
             get
             {
-                return base.getFloatValue(-1536536323);
+                return base.getFloatValue((int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_get_LowLimit1);
             }
             set
             {
-                base.setFloatValue(value, -1535965591);
+                base.setFloatValue(value, (int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_set_LowLimit1);
             }
         }
 
@@ -175,11 +175,11 @@ namespace LB_4700.EROA.DetectorControl.StdDetectorExt
         {
             get
             {
-                return base.getFloatValue(989693871);
+                return base.getFloatValue((int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_get_HighLimit1);
             }
             set
             {
-                base.setFloatValue(value, 996415923);
+                base.setFloatValue(value, (int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_set_HighLimit1);
             }
         }
 
@@ -188,11 +188,11 @@ namespace LB_4700.EROA.DetectorControl.StdDetectorExt
         {
             get
             {
-                return base.getFloatValue(-1212245493);
+                return base.getFloatValue((int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_get_PileUp2);
             }
             set
             {
-                base.setFloatValue(value, -1212226985);
+                base.setFloatValue(value, (int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_set_PileUp2);
             }
         }
 
@@ -201,11 +201,11 @@ namespace LB_4700.EROA.DetectorControl.StdDetectorExt
         {
             get
             {
-                return base.getFloatValue(-1759969841);
+                return base.getFloatValue((int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_get_Ratio2);
             }
             set
             {
-                base.setFloatValue(value, -1759951109);
+                base.setFloatValue(value, (int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_set_Ratio2);
             }
         }
 
@@ -214,11 +214,11 @@ namespace LB_4700.EROA.DetectorControl.StdDetectorExt
         {
             get
             {
-                return base.getFloatValue(-1536536320);
+                return base.getFloatValue((int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_get_LowLimit2);
             }
             set
             {
-                base.setFloatValue(value, -1535965588);
+                base.setFloatValue(value, (int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_set_LowLimit2);
             }
         }
 
@@ -227,11 +227,11 @@ namespace LB_4700.EROA.DetectorControl.StdDetectorExt
         {
             get
             {
-                return base.getFloatValue(989759407);
+                return base.getFloatValue((int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_get_HighLimit2);
             }
             set
             {
-                base.setFloatValue(value, 996612531);
+                base.setFloatValue(value, (int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_set_HighLimit2);
             }
         }
 
@@ -244,11 +244,11 @@ namespace LB_4700.EROA.DetectorControl.StdDetectorExt
         {
             get
             {
-                return base.getFloatValue(1804188453);
+                return base.getFloatValue((int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_get_P1);
             }
             set
             {
-                base.setFloatValue(value, 1804189017);
+                base.setFloatValue(value, (int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_set_P1);
             }
         }
 
@@ -257,11 +257,11 @@ namespace LB_4700.EROA.DetectorControl.StdDetectorExt
         {
             get
             {
-                return base.getFloatValue(1804188478);
+                return base.getFloatValue((int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_get_I1);
             }
             set
             {
-                base.setFloatValue(value, 1804188994);
+                base.setFloatValue(value, (int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_set_I1);
             }
         }
 
@@ -270,11 +270,11 @@ namespace LB_4700.EROA.DetectorControl.StdDetectorExt
         {
             get
             {
-                return base.getFloatValue(1804385061);
+                return base.getFloatValue((int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_get_P2);
             }
             set
             {
-                base.setFloatValue(value, 1804385625);
+                base.setFloatValue(value, (int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_set_P2);
             }
         }
 
@@ -283,11 +283,11 @@ namespace LB_4700.EROA.DetectorControl.StdDetectorExt
         {
             get
             {
-                return base.getFloatValue(1804385086);
+                return base.getFloatValue((int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_get_I2);
             }
             set
             {
-                base.setFloatValue(value, 1804385602);
+                base.setFloatValue(value, (int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_set_I2);
             }
         }
 
@@ -300,11 +300,11 @@ namespace LB_4700.EROA.DetectorControl.StdDetectorExt
         {
             get
             {
-                return base.getFloatValue(-1618776094);
+                return base.getFloatValue((int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_get_LowerTempLimit);
             }
             set
             {
-                base.setFloatValue(value, -1636154770);
+                base.setFloatValue(value, (int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_set_LowerTempLimit);
             }
         }
 
@@ -313,11 +313,11 @@ namespace LB_4700.EROA.DetectorControl.StdDetectorExt
         {
             get
             {
-                return base.getFloatValue(97521009);
+                return base.getFloatValue((int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_get_UpperTempLimit);
             }
             set
             {
-                base.setFloatValue(value, 160720589);
+                base.setFloatValue(value, (int)eStdDetectorExtFunctionCodes.eStdDetectorExtFC_set_UpperTempLimit);
             }
         }
 

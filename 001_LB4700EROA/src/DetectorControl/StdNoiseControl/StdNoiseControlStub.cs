@@ -19,11 +19,11 @@ namespace LB_4700.EROA.DetectorControl.StdNoiseControl
         {
             get
             {
-            	return base.getBoolValue(-724229434);
+            	return base.getBoolValue((int)eStdNoiseControlFunctionCodes.eStdNoiseControlFC_get_Enabled);
             }
             set
             {
-                base.setBoolValue(value, -724211638);
+                base.setBoolValue(value, (int)eStdNoiseControlFunctionCodes.eStdNoiseControlFC_set_Enabled);
             }
         }
 
@@ -36,7 +36,7 @@ namespace LB_4700.EROA.DetectorControl.StdNoiseControl
         {
             get
             {
-            	return base.getFloatValue(-2090217196);
+            	return base.getFloatValue((int)eStdNoiseControlFunctionCodes.eStdNoiseControlFC_get_ThresholdNominal);
             }
         }
 
@@ -45,7 +45,7 @@ namespace LB_4700.EROA.DetectorControl.StdNoiseControl
         {
             get
             {
-            	return base.getFloatValue(35422383);
+            	return base.getFloatValue((int)eStdNoiseControlFunctionCodes.eStdNoiseControlFC_get_ThresholdFb);
             }
         }
 
@@ -54,11 +54,11 @@ namespace LB_4700.EROA.DetectorControl.StdNoiseControl
         {
             get
             {
-                return base.getFloatValue(-706008088);
+                return base.getFloatValue((int)eStdNoiseControlFunctionCodes.eStdNoiseControlFC_get_ThresholdStep);
             }
             set
             {
-                base.setFloatValue(value, -620704772);
+                base.setFloatValue(value, (int)eStdNoiseControlFunctionCodes.eStdNoiseControlFC_set_ThresholdStep);
             }
         }
 
@@ -67,7 +67,7 @@ namespace LB_4700.EROA.DetectorControl.StdNoiseControl
         {
             get
             {
-            	return base.getFloatValue(-1762984497);
+            	return base.getFloatValue((int)eStdNoiseControlFunctionCodes.eStdNoiseControlFC_get_Ratio);
             }
         }
 
@@ -80,11 +80,11 @@ namespace LB_4700.EROA.DetectorControl.StdNoiseControl
         {
             get
             {
-                return base.getFloatValue(2042183638);
+                return base.getFloatValue((int)eStdNoiseControlFunctionCodes.eStdNoiseControlFC_get_WarningRatio);
             }
             set
             {
-                base.setFloatValue(value, 2040705298);
+                base.setFloatValue(value, (int)eStdNoiseControlFunctionCodes.eStdNoiseControlFC_set_WarningRatio);
             }
         }
 
@@ -93,11 +93,11 @@ namespace LB_4700.EROA.DetectorControl.StdNoiseControl
         {
             get
             {
-                return base.getFloatValue(660434316);
+                return base.getFloatValue((int)eStdNoiseControlFunctionCodes.eStdNoiseControlFC_get_AlarmRatio);
             }
             set
             {
-                base.setFloatValue(value, 659833736);
+                base.setFloatValue(value, (int)eStdNoiseControlFunctionCodes.eStdNoiseControlFC_set_AlarmRatio);
             }
         }
 
@@ -106,7 +106,7 @@ namespace LB_4700.EROA.DetectorControl.StdNoiseControl
         {
             get
             {
-            	return base.getFloatValue(-681634970);
+            	return base.getFloatValue((int)eStdNoiseControlFunctionCodes.eStdNoiseControlFC_get_RawMeasCps);
             }
         }
 
@@ -115,7 +115,7 @@ namespace LB_4700.EROA.DetectorControl.StdNoiseControl
         {
             get
             {
-            	return base.getFloatValue(-1787542533);
+            	return base.getFloatValue((int)eStdNoiseControlFunctionCodes.eStdNoiseControlFC_get_RawNoiseCps);
             }
         }
 
@@ -128,11 +128,11 @@ namespace LB_4700.EROA.DetectorControl.StdNoiseControl
         {
             get
             {
-                return base.getFloatValue(1142292729);
+                return base.getFloatValue((int)eStdNoiseControlFunctionCodes.eStdNoiseControlFC_get_MinimalCps);
             }
             set
             {
-                base.setFloatValue(value, 1142732493);
+                base.setFloatValue(value, (int)eStdNoiseControlFunctionCodes.eStdNoiseControlFC_set_MinimalCps);
             }
         }
 
@@ -141,11 +141,11 @@ namespace LB_4700.EROA.DetectorControl.StdNoiseControl
         {
             get
             {
-                return base.getFloatValue(1353926747);
+                return base.getFloatValue((int)eStdNoiseControlFunctionCodes.eStdNoiseControlFC_get_MaximalCps);
             }
             set
             {
-                base.setFloatValue(value, 1352269359);
+                base.setFloatValue(value, (int)eStdNoiseControlFunctionCodes.eStdNoiseControlFC_set_MaximalCps);
             }
         }
 
@@ -154,11 +154,11 @@ namespace LB_4700.EROA.DetectorControl.StdNoiseControl
         {
             get
             {
-                return base.getFloatValue(-1148047035);
+                return base.getFloatValue((int)eStdNoiseControlFunctionCodes.eStdNoiseControlFC_get_Multiplicator);
             }
             set
             {
-                base.setFloatValue(value, -1124875519);
+                base.setFloatValue(value, (int)eStdNoiseControlFunctionCodes.eStdNoiseControlFC_set_Multiplicator);
             }
         }
 
@@ -167,11 +167,11 @@ namespace LB_4700.EROA.DetectorControl.StdNoiseControl
         {
             get
             {
-                return base.getFloatValue(2002018670);
+                return base.getFloatValue((int)eStdNoiseControlFunctionCodes.eStdNoiseControlFC_get_Offset);
             }
             set
             {
-                base.setFloatValue(value, 2002035970);
+                base.setFloatValue(value, (int)eStdNoiseControlFunctionCodes.eStdNoiseControlFC_set_Offset);
             }
         }
 

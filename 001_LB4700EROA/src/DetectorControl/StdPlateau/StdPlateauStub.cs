@@ -18,11 +18,11 @@ public sealed class StdPlateauStub: Selrelix.EROA.EmbeddedORB.RemoteStub
       {
          // Getter and setter use different numeric ids, so the request id selects both the value
          // and the direction of access.
-         return  getFloatValue(1934593870);
+         return  getFloatValue((int)eStdPlateauFunctionCodes.eStdPlateauFC_get_Start);
       }
       set
       {
-              setFloatValue(value, 1934612378);
+              setFloatValue(value, (int)eStdPlateauFunctionCodes.eStdPlateauFC_set_Start);
       }
    }
 
@@ -30,11 +30,11 @@ public sealed class StdPlateauStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(-1828680876);
+         return  getFloatValue((int)eStdPlateauFunctionCodes.eStdPlateauFC_get_End);
       }
       set
       {
-              setFloatValue(value, -1828680336);
+              setFloatValue(value, (int)eStdPlateauFunctionCodes.eStdPlateauFC_set_End);
       }
    }
 
@@ -42,11 +42,11 @@ public sealed class StdPlateauStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(835583969);
+         return  getFloatValue((int)eStdPlateauFunctionCodes.eStdPlateauFC_get_Step);
       }
       set
       {
-              setFloatValue(value, 835584533);
+              setFloatValue(value, (int)eStdPlateauFunctionCodes.eStdPlateauFC_set_Step);
       }
    }
 
@@ -54,11 +54,11 @@ public sealed class StdPlateauStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(-675044170);
+         return  getFloatValue((int)eStdPlateauFunctionCodes.eStdPlateauFC_get_Time);
       }
       set
       {
-              setFloatValue(value, -675043598);
+              setFloatValue(value, (int)eStdPlateauFunctionCodes.eStdPlateauFC_set_Time);
       }
    }
 
@@ -66,7 +66,7 @@ public sealed class StdPlateauStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getBoolValue(2084117720);
+         return  getBoolValue((int)eStdPlateauFunctionCodes.eStdPlateauFC_get_IsPlateauRunning);
       }
    }
 
@@ -76,7 +76,7 @@ public sealed class StdPlateauStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
               // The request packet is built outside the lock; only the send and the matching
               // receive need to be serialized.
-              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest(1015266053);
+              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest((int)eStdPlateauFunctionCodes.eStdPlateauFC_getNumberOfTables);
                // Send and receive must stay in one lock on the shared communication interface,
                // otherwise another thread's response could be read as this one's.
                lock (a_oORB.CommunicationInterface)
@@ -93,7 +93,7 @@ public sealed class StdPlateauStub: Selrelix.EROA.EmbeddedORB.RemoteStub
 
    public int getTableDate(byte p_btTableNumber)
    {
-              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest(1703477955);
+              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest((int)eStdPlateauFunctionCodes.eStdPlateauFC_getTableDate);
       oDP.writeByte(p_btTableNumber);
                lock (a_oORB.CommunicationInterface)
                   {
@@ -107,7 +107,7 @@ public sealed class StdPlateauStub: Selrelix.EROA.EmbeddedORB.RemoteStub
 
    public byte getNumberOfTableEntries(byte p_btTableNumber)
    {
-              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest(-1744575509);
+              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest((int)eStdPlateauFunctionCodes.eStdPlateauFC_getNumberOfTableEntries);
       oDP.writeByte(p_btTableNumber);
                lock (a_oORB.CommunicationInterface)
                   {
@@ -124,7 +124,7 @@ public sealed class StdPlateauStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
               // Table and entry number are written in this order and must match the order the
               // device reads them.
-              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest(803214100);
+              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest((int)eStdPlateauFunctionCodes.eStdPlateauFC_getTableEntry);
       oDP.writeByte(p_btTableNumber);
       oDP.writeByte(p_btEntryNumber);
 
@@ -147,7 +147,7 @@ public sealed class StdPlateauStub: Selrelix.EROA.EmbeddedORB.RemoteStub
 
    public StdPlateauEntryExt getTableEntryExt(byte p_btTableNumber, byte p_btEntryNumber)
    {
-              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest(951849026);
+              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest((int)eStdPlateauFunctionCodes.eStdPlateauFC_getTableEntryExt);
       oDP.writeByte(p_btTableNumber);
       oDP.writeByte(p_btEntryNumber);
 
@@ -170,7 +170,7 @@ public sealed class StdPlateauStub: Selrelix.EROA.EmbeddedORB.RemoteStub
 
    public void startPlateau()
    {
-              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest(-100429933);
+              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest((int)eStdPlateauFunctionCodes.eStdPlateauFC_startPlateau);
                lock (a_oORB.CommunicationInterface)
                   {
       sendDataRequest(oDP);
@@ -182,7 +182,7 @@ public sealed class StdPlateauStub: Selrelix.EROA.EmbeddedORB.RemoteStub
 
    public void stopPlateau()
    {
-              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest(665638309);
+              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest((int)eStdPlateauFunctionCodes.eStdPlateauFC_stopPlateau);
                lock (a_oORB.CommunicationInterface)
                   {
       sendDataRequest(oDP);

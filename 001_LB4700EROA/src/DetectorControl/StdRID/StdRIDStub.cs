@@ -15,7 +15,7 @@ public sealed class StdRIDStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(1048830066);
+         return  getFloatValue((int)eStdRIDFunctionCodes.eStdRIDFC_get_RawCps1);
       }
    }
 
@@ -23,7 +23,7 @@ public sealed class StdRIDStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(-1680053289);
+         return  getFloatValue((int)eStdRIDFunctionCodes.eStdRIDFC_get_RawCps2);
       }
    }
 
@@ -31,7 +31,7 @@ public sealed class StdRIDStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(1047251209);
+         return  getFloatValue((int)eStdRIDFunctionCodes.eStdRIDFC_get_FilteredCps);
       }
    }
 
@@ -39,11 +39,11 @@ public sealed class StdRIDStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(-1217440851);
+         return  getFloatValue((int)eStdRIDFunctionCodes.eStdRIDFC_get_TimeConstant);
       }
       set
       {
-              setFloatValue(value, -1216953087);
+              setFloatValue(value, (int)eStdRIDFunctionCodes.eStdRIDFC_set_TimeConstant);
       }
    }
 
@@ -51,7 +51,7 @@ public sealed class StdRIDStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(-1066958673);
+         return  getFloatValue((int)eStdRIDFunctionCodes.eStdRIDFC_get_ThresholdFb1);
       }
    }
 
@@ -59,7 +59,7 @@ public sealed class StdRIDStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(889356463);
+         return  getFloatValue((int)eStdRIDFunctionCodes.eStdRIDFC_get_ThresholdFb2);
       }
    }
 
@@ -69,7 +69,7 @@ public sealed class StdRIDStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    public void setThreshold(float p_fVoltage)
    {
               // The single float argument is the threshold in volts, as documented above.
-              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest(-195343659);
+              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest((int)eStdRIDFunctionCodes.eStdRIDFC_setThreshold);
       oDP.writeFloat(p_fVoltage);
                lock (a_oORB.CommunicationInterface)
                   {

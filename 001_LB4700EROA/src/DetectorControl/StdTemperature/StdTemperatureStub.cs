@@ -16,7 +16,7 @@ public sealed class StdTemperatureStub: Selrelix.EROA.EmbeddedORB.RemoteStub
       {
          // These three ids are identical to those used in TempControlStub, so ids are scoped per
          // remote interface, not globally.
-         return  getFloatValue(-917324940);
+         return  getFloatValue((int)eStdTemperatureFunctionCodes.eStdTemperatureFC_get_AvgTemperature);
       }
    }
 
@@ -24,7 +24,7 @@ public sealed class StdTemperatureStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(922003712);
+         return  getFloatValue((int)eStdTemperatureFunctionCodes.eStdTemperatureFC_get_MinTemperature);
       }
    }
 
@@ -32,7 +32,7 @@ public sealed class StdTemperatureStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(257487162);
+         return  getFloatValue((int)eStdTemperatureFunctionCodes.eStdTemperatureFC_get_MaxTemperature);
       }
    }
 
@@ -41,7 +41,7 @@ public sealed class StdTemperatureStub: Selrelix.EROA.EmbeddedORB.RemoteStub
 
    public void resetExtremes()
    {
-              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest(330194768);
+              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest((int)eStdTemperatureFunctionCodes.eStdTemperatureFC_resetExtremes);
                lock (a_oORB.CommunicationInterface)
                   {
       sendDataRequest(oDP);
@@ -52,7 +52,7 @@ public sealed class StdTemperatureStub: Selrelix.EROA.EmbeddedORB.RemoteStub
 
    public byte getNumberOfSensors()
    {
-              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest(1455597415);
+              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest((int)eStdTemperatureFunctionCodes.eStdTemperatureFC_getNumberOfSensors);
                lock (a_oORB.CommunicationInterface)
                   {
       sendDataRequest(oDP);
@@ -63,7 +63,7 @@ public sealed class StdTemperatureStub: Selrelix.EROA.EmbeddedORB.RemoteStub
 
    public float getTemperature(byte p_btSensorNumber)
    {
-              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest(-967113238);
+              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest((int)eStdTemperatureFunctionCodes.eStdTemperatureFC_getTemperature);
       // The sensor number is sent as a single byte, so only sensor numbers 0 to 255 can be
       // addressed.
       oDP.writeByte(p_btSensorNumber);

@@ -15,7 +15,7 @@ public sealed class TempControlStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(-917324940);
+         return  getFloatValue((int)eTempControlFunctionCodes.eTempControlFC_get_AvgTemperature);
       }
    }
 
@@ -23,7 +23,7 @@ public sealed class TempControlStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(922003712);
+         return  getFloatValue((int)eTempControlFunctionCodes.eTempControlFC_get_MinTemperature);
       }
    }
 
@@ -31,7 +31,7 @@ public sealed class TempControlStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(257487162);
+         return  getFloatValue((int)eTempControlFunctionCodes.eTempControlFC_get_MaxTemperature);
       }
    }
 
@@ -39,11 +39,11 @@ public sealed class TempControlStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(1340428782);
+         return  getFloatValue((int)eTempControlFunctionCodes.eTempControlFC_get_LowerLimit);
       }
       set
       {
-              setFloatValue(value, 1338901210);
+              setFloatValue(value, (int)eTempControlFunctionCodes.eTempControlFC_set_LowerLimit);
       }
    }
 
@@ -51,11 +51,11 @@ public sealed class TempControlStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(1871219942);
+         return  getFloatValue((int)eTempControlFunctionCodes.eTempControlFC_get_UpperLimit);
       }
       set
       {
-              setFloatValue(value, 1871848210);
+              setFloatValue(value, (int)eTempControlFunctionCodes.eTempControlFC_set_UpperLimit);
       }
    }
 
@@ -64,11 +64,11 @@ public sealed class TempControlStub: Selrelix.EROA.EmbeddedORB.RemoteStub
       get
       {
          // Mode is transferred as one byte; its meaning is decided by the device.
-         return  getByteValue(535202652);
+         return  getByteValue((int)eTempControlFunctionCodes.eTempControlFC_get_Mode);
       }
       set
       {
-              setByteValue(value, 535203176);
+              setByteValue(value, (int)eTempControlFunctionCodes.eTempControlFC_set_Mode);
       }
    }
 
@@ -76,7 +76,7 @@ public sealed class TempControlStub: Selrelix.EROA.EmbeddedORB.RemoteStub
 
    public void resetMinMax()
    {
-              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest(-3896375);
+              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest((int)eTempControlFunctionCodes.eTempControlFC_resetMinMax);
                lock (a_oORB.CommunicationInterface)
                   {
       sendDataRequest(oDP);

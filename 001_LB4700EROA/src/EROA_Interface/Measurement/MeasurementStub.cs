@@ -15,11 +15,11 @@ public sealed class MeasurementStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getDoubleValue(-675044170);
+         return  getDoubleValue((int)eMeasurementFunctionCodes.eMeasurementFC_get_Time);
       }
       set
       {
-              setDoubleValue(value, -675043598);
+              setDoubleValue(value, (int)eMeasurementFunctionCodes.eMeasurementFC_set_Time);
       }
    }
 
@@ -27,7 +27,7 @@ public sealed class MeasurementStub: Selrelix.EROA.EmbeddedORB.RemoteStub
 
    public processDataRecord getProcessData()
    {
-              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest(-1284673047);
+              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest((int)eMeasurementFunctionCodes.eMeasurementFC_getProcessData);
 
     processDataRecord oRec;
 
@@ -52,7 +52,7 @@ public sealed class MeasurementStub: Selrelix.EROA.EmbeddedORB.RemoteStub
 
    public liveDataRecord getLiveData()
    {
-              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest(-184698508);
+              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest((int)eMeasurementFunctionCodes.eMeasurementFC_getLiveData);
 
     liveDataRecord oRec;
 
@@ -86,7 +86,7 @@ public sealed class MeasurementStub: Selrelix.EROA.EmbeddedORB.RemoteStub
 
    public void startPlateauRecording()
    {
-              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest(-1482499590);
+              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest((int)eMeasurementFunctionCodes.eMeasurementFC_startPlateauRecording);
                lock (a_oORB.CommunicationInterface)
                   {
       sendDataRequest(oDP);
@@ -97,7 +97,7 @@ public sealed class MeasurementStub: Selrelix.EROA.EmbeddedORB.RemoteStub
 
    public void stopPlateauRecording()
    {
-              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest(978087336);
+              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest((int)eMeasurementFunctionCodes.eMeasurementFC_stopPlateauRecording);
                lock (a_oORB.CommunicationInterface)
                   {
       sendDataRequest(oDP);

@@ -15,11 +15,11 @@ public sealed class TestDataStub: Selrelix.EROA.EmbeddedORB.RemoteStub
       get
       {
          // Rates here are transferred as ints, unlike the float rates in other objects.
-         return  getIntValue(-1117832639);
+         return  getIntValue((int)eTestDataFunctionCodes.eTestDataFC_get_MeasurementCps);
       }
       set
       {
-              setIntValue(value, -672403539);
+              setIntValue(value, (int)eTestDataFunctionCodes.eTestDataFC_set_MeasurementCps);
       }
    }
 
@@ -27,11 +27,11 @@ public sealed class TestDataStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getIntValue(-173999676);
+         return  getIntValue((int)eTestDataFunctionCodes.eTestDataFC_get_ControlCps);
       }
       set
       {
-              setIntValue(value, -173552424);
+              setIntValue(value, (int)eTestDataFunctionCodes.eTestDataFC_set_ControlCps);
       }
    }
 
@@ -39,11 +39,11 @@ public sealed class TestDataStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getIntValue(174247568);
+         return  getIntValue((int)eTestDataFunctionCodes.eTestDataFC_get_AuxiliaryCps);
       }
       set
       {
-              setIntValue(value, 183084156);
+              setIntValue(value, (int)eTestDataFunctionCodes.eTestDataFC_set_AuxiliaryCps);
       }
    }
 
@@ -51,11 +51,11 @@ public sealed class TestDataStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getIntValue(584614202);
+         return  getIntValue((int)eTestDataFunctionCodes.eTestDataFC_get_RID_Cps);
       }
       set
       {
-              setIntValue(value, 584632942);
+              setIntValue(value, (int)eTestDataFunctionCodes.eTestDataFC_set_RID_Cps);
       }
    }
 
@@ -63,11 +63,11 @@ public sealed class TestDataStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(-60630190);
+         return  getFloatValue((int)eTestDataFunctionCodes.eTestDataFC_get_SamplingTime);
       }
       set
       {
-              setFloatValue(value, -61200154);
+              setFloatValue(value, (int)eTestDataFunctionCodes.eTestDataFC_set_SamplingTime);
       }
    }
 
@@ -75,11 +75,11 @@ public sealed class TestDataStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(635327946);
+         return  getFloatValue((int)eTestDataFunctionCodes.eTestDataFC_get_NTC);
       }
       set
       {
-              setFloatValue(value, 635328470);
+              setFloatValue(value, (int)eTestDataFunctionCodes.eTestDataFC_set_NTC);
       }
    }
 
@@ -87,11 +87,11 @@ public sealed class TestDataStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(809462779);
+         return  getFloatValue((int)eTestDataFunctionCodes.eTestDataFC_get_Pt100);
       }
       set
       {
-              setFloatValue(value, 809481423);
+              setFloatValue(value, (int)eTestDataFunctionCodes.eTestDataFC_set_Pt100);
       }
    }
 
@@ -99,11 +99,11 @@ public sealed class TestDataStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(1473883160);
+         return  getFloatValue((int)eTestDataFunctionCodes.eTestDataFC_get_HV_Actual);
       }
       set
       {
-              setFloatValue(value, 1474445108);
+              setFloatValue(value, (int)eTestDataFunctionCodes.eTestDataFC_set_HV_Actual);
       }
    }
 
@@ -112,11 +112,11 @@ public sealed class TestDataStub: Selrelix.EROA.EmbeddedORB.RemoteStub
       get
       {
          // Error values are plain ints; their bit meaning is defined by the device.
-         return  getIntValue(-639803077);
+         return  getIntValue((int)eTestDataFunctionCodes.eTestDataFC_get_SystemErrors);
       }
       set
       {
-              setIntValue(value, -638275705);
+              setIntValue(value, (int)eTestDataFunctionCodes.eTestDataFC_set_SystemErrors);
       }
    }
 
@@ -124,11 +124,11 @@ public sealed class TestDataStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getIntValue(1250104561);
+         return  getIntValue((int)eTestDataFunctionCodes.eTestDataFC_get_MainboardErrors);
       }
       set
       {
-              setIntValue(value, 1268542061);
+              setIntValue(value, (int)eTestDataFunctionCodes.eTestDataFC_set_MainboardErrors);
       }
    }
 
@@ -136,11 +136,11 @@ public sealed class TestDataStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getIntValue(1625534167);
+         return  getIntValue((int)eTestDataFunctionCodes.eTestDataFC_get_DetectorErrors);
       }
       set
       {
-              setIntValue(value, 1663617803);
+              setIntValue(value, (int)eTestDataFunctionCodes.eTestDataFC_set_DetectorErrors);
       }
    }
 
@@ -148,11 +148,11 @@ public sealed class TestDataStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getBoolValue(-1222643501);
+         return  getBoolValue((int)eTestDataFunctionCodes.eTestDataFC_get_TestCps);
       }
       set
       {
-              setBoolValue(value, -1222624753);
+              setBoolValue(value, (int)eTestDataFunctionCodes.eTestDataFC_set_TestCps);
       }
    }
 
@@ -160,11 +160,11 @@ public sealed class TestDataStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getBoolValue(-868953020);
+         return  getBoolValue((int)eTestDataFunctionCodes.eTestDataFC_get_TestTemperature);
       }
       set
       {
-              setBoolValue(value, -838037896);
+              setBoolValue(value, (int)eTestDataFunctionCodes.eTestDataFC_set_TestTemperature);
       }
    }
 
@@ -172,11 +172,11 @@ public sealed class TestDataStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getBoolValue(-285189143);
+         return  getBoolValue((int)eTestDataFunctionCodes.eTestDataFC_get_TestHV);
       }
       set
       {
-              setBoolValue(value, -285170395);
+              setBoolValue(value, (int)eTestDataFunctionCodes.eTestDataFC_set_TestHV);
       }
    }
 
@@ -184,11 +184,11 @@ public sealed class TestDataStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getBoolValue(1086042821);
+         return  getBoolValue((int)eTestDataFunctionCodes.eTestDataFC_get_TestError);
       }
       set
       {
-              setBoolValue(value, 1086661641);
+              setBoolValue(value, (int)eTestDataFunctionCodes.eTestDataFC_set_TestError);
       }
    }
 }

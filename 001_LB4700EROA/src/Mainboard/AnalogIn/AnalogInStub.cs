@@ -14,7 +14,7 @@ public sealed class AnalogInStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(1039267826);
+         return  getFloatValue((int)eAnalogInFunctionCodes.eAnalogInFC_get_GND);
       }
    }
 
@@ -22,7 +22,7 @@ public sealed class AnalogInStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(688271232);
+         return  getFloatValue((int)eAnalogInFunctionCodes.eAnalogInFC_get_REF_2V5_MON);
       }
    }
 
@@ -30,7 +30,7 @@ public sealed class AnalogInStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(974063);
+         return  getFloatValue((int)eAnalogInFunctionCodes.eAnalogInFC_get_U_5V);
       }
    }
 
@@ -38,7 +38,7 @@ public sealed class AnalogInStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(-925066967);
+         return  getFloatValue((int)eAnalogInFunctionCodes.eAnalogInFC_get_U_5VM);
       }
    }
 
@@ -46,7 +46,7 @@ public sealed class AnalogInStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(1668533451);
+         return  getFloatValue((int)eAnalogInFunctionCodes.eAnalogInFC_get_FB_MEAS);
       }
    }
 
@@ -54,7 +54,7 @@ public sealed class AnalogInStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(-1625056202);
+         return  getFloatValue((int)eAnalogInFunctionCodes.eAnalogInFC_get_FB_AUX);
       }
    }
 
@@ -62,7 +62,7 @@ public sealed class AnalogInStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(-1685544495);
+         return  getFloatValue((int)eAnalogInFunctionCodes.eAnalogInFC_get_FB_CTRL);
       }
    }
 
@@ -70,7 +70,7 @@ public sealed class AnalogInStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(-905274302);
+         return  getFloatValue((int)eAnalogInFunctionCodes.eAnalogInFC_get_FB_RID);
       }
    }
 
@@ -78,7 +78,7 @@ public sealed class AnalogInStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(357146130);
+         return  getFloatValue((int)eAnalogInFunctionCodes.eAnalogInFC_get_HV_MON);
       }
    }
 
@@ -86,7 +86,7 @@ public sealed class AnalogInStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(740256763);
+         return  getFloatValue((int)eAnalogInFunctionCodes.eAnalogInFC_get_PT100);
       }
    }
 
@@ -98,7 +98,7 @@ public sealed class AnalogInStub: Selrelix.EROA.EmbeddedORB.RemoteStub
 
    public void trimOffset(int p_iANI, float p_fIst, float p_fSoll)
    {
-              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest(-868067461);
+              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest((int)eAnalogInFunctionCodes.eAnalogInFC_trimOffset);
       // The channel is sent as an int here, while AnalogOutStub sends its pin as a byte under the
       // same request id; the two interfaces differ in layout.
       oDP.writeInt(p_iANI);
@@ -118,7 +118,7 @@ public sealed class AnalogInStub: Selrelix.EROA.EmbeddedORB.RemoteStub
 
    public void trimGain(int p_iANI, float p_fIst, float p_fSoll, float p_fReference)
    {
-              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest(260196335);
+              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest((int)eAnalogInFunctionCodes.eAnalogInFC_trimGain);
       // Channel, actual, target and reference values are written in this fixed order.
       oDP.writeInt(p_iANI);
       oDP.writeFloat(p_fIst);

@@ -15,11 +15,11 @@ public sealed class AnalogOutStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(-1648780536);
+         return  getFloatValue((int)eAnalogOutFunctionCodes.eAnalogOutFC_get_TH_AUX);
       }
       set
       {
-              setFloatValue(value, -1648761780);
+              setFloatValue(value, (int)eAnalogOutFunctionCodes.eAnalogOutFC_set_TH_AUX);
       }
    }
 
@@ -27,11 +27,11 @@ public sealed class AnalogOutStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(-1709530973);
+         return  getFloatValue((int)eAnalogOutFunctionCodes.eAnalogOutFC_get_TH_CTRL);
       }
       set
       {
-              setFloatValue(value, -1709512217);
+              setFloatValue(value, (int)eAnalogOutFunctionCodes.eAnalogOutFC_set_TH_CTRL);
       }
    }
 
@@ -39,11 +39,11 @@ public sealed class AnalogOutStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(-927425804);
+         return  getFloatValue((int)eAnalogOutFunctionCodes.eAnalogOutFC_get_TH_RID);
       }
       set
       {
-              setFloatValue(value, -927407056);
+              setFloatValue(value, (int)eAnalogOutFunctionCodes.eAnalogOutFC_set_TH_RID);
       }
    }
 
@@ -51,11 +51,11 @@ public sealed class AnalogOutStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(1031904796);
+         return  getFloatValue((int)eAnalogOutFunctionCodes.eAnalogOutFC_get_HV_SET);
       }
       set
       {
-              setFloatValue(value, 1031921816);
+              setFloatValue(value, (int)eAnalogOutFunctionCodes.eAnalogOutFC_set_HV_SET);
       }
    }
 
@@ -67,7 +67,7 @@ public sealed class AnalogOutStub: Selrelix.EROA.EmbeddedORB.RemoteStub
 
    public void trimOffset(byte p_btPin, float p_fIst, float p_fSoll)
    {
-              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest(-868067461);
+              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest((int)eAnalogOutFunctionCodes.eAnalogOutFC_trimOffset);
       // The pin is a single byte, so only pins 0 to 255 can be addressed.
       oDP.writeByte(p_btPin);
       oDP.writeFloat(p_fIst);
@@ -86,7 +86,7 @@ public sealed class AnalogOutStub: Selrelix.EROA.EmbeddedORB.RemoteStub
 
    public void trimGain(byte p_btPin, float p_fIst, float p_fSoll, float p_fReference)
    {
-              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest(260196335);
+              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest((int)eAnalogOutFunctionCodes.eAnalogOutFC_trimGain);
       // The argument order pin, actual, target, reference must match the order the device reads.
       oDP.writeByte(p_btPin);
       oDP.writeFloat(p_fIst);

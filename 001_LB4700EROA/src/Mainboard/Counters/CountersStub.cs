@@ -14,7 +14,7 @@ public sealed class CountersStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getIntValue(-1793586669);
+         return  getIntValue((int)eCountersFunctionCodes.eCountersFC_get_PULSE_MEAS);
       }
    }
 
@@ -22,7 +22,7 @@ public sealed class CountersStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getIntValue(-1525126530);
+         return  getIntValue((int)eCountersFunctionCodes.eCountersFC_get_PULSE_CTRL);
       }
    }
 
@@ -30,7 +30,7 @@ public sealed class CountersStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getIntValue(-353205954);
+         return  getIntValue((int)eCountersFunctionCodes.eCountersFC_get_PULSE_AUX);
       }
    }
 
@@ -38,7 +38,7 @@ public sealed class CountersStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getIntValue(2030387101);
+         return  getIntValue((int)eCountersFunctionCodes.eCountersFC_get_PULSE_RID);
       }
    }
 }

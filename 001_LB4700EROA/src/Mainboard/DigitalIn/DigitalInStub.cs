@@ -14,7 +14,7 @@ public sealed class DigitalInStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getBoolValue(-66710155);
+         return  getBoolValue((int)eDigitalInFunctionCodes.eDigitalInFC_get_TEST_MODE);
       }
    }
 
@@ -22,7 +22,7 @@ public sealed class DigitalInStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getBoolValue(-1477800185);
+         return  getBoolValue((int)eDigitalInFunctionCodes.eDigitalInFC_get_MASTER_RESET);
       }
    }
 
@@ -30,7 +30,7 @@ public sealed class DigitalInStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getBoolValue(5872342);
+         return  getBoolValue((int)eDigitalInFunctionCodes.eDigitalInFC_get_WD_OFF);
       }
    }
 
@@ -38,7 +38,7 @@ public sealed class DigitalInStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getBoolValue(646459367);
+         return  getBoolValue((int)eDigitalInFunctionCodes.eDigitalInFC_get_WD_FLAG_1);
       }
    }
 }

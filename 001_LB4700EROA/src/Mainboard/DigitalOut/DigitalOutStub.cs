@@ -14,13 +14,13 @@ public sealed class DigitalOutStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getBoolValue(941247401);
+         return  getBoolValue((int)eDigitalOutFunctionCodes.eDigitalOutFC_get_SOFT_RESET);
       }
       set
       {
               // Setting this value acts on the device's reset line, so the connection may not
               // answer normally afterwards.
-              setBoolValue(value, 935042429);
+              setBoolValue(value, (int)eDigitalOutFunctionCodes.eDigitalOutFC_set_SOFT_RESET);
       }
    }
 
@@ -28,11 +28,11 @@ public sealed class DigitalOutStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getBoolValue(439408801);
+         return  getBoolValue((int)eDigitalOutFunctionCodes.eDigitalOutFC_get_RS485_RE);
       }
       set
       {
-              setBoolValue(value, 439427437);
+              setBoolValue(value, (int)eDigitalOutFunctionCodes.eDigitalOutFC_set_RS485_RE);
       }
    }
 
@@ -40,11 +40,11 @@ public sealed class DigitalOutStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getBoolValue(1422598390);
+         return  getBoolValue((int)eDigitalOutFunctionCodes.eDigitalOutFC_get_RS485_RTS);
       }
       set
       {
-              setBoolValue(value, 1423213474);
+              setBoolValue(value, (int)eDigitalOutFunctionCodes.eDigitalOutFC_set_RS485_RTS);
       }
    }
 
@@ -52,11 +52,11 @@ public sealed class DigitalOutStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getBoolValue(1256895038);
+         return  getBoolValue((int)eDigitalOutFunctionCodes.eDigitalOutFC_get_FSK_RTS);
       }
       set
       {
-              setBoolValue(value, 1256912986);
+              setBoolValue(value, (int)eDigitalOutFunctionCodes.eDigitalOutFC_set_FSK_RTS);
       }
    }
 
@@ -64,11 +64,11 @@ public sealed class DigitalOutStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getBoolValue(-244173053);
+         return  getBoolValue((int)eDigitalOutFunctionCodes.eDigitalOutFC_get_PWRON_CPU);
       }
       set
       {
-              setBoolValue(value, -243563497);
+              setBoolValue(value, (int)eDigitalOutFunctionCodes.eDigitalOutFC_set_PWRON_CPU);
       }
    }
 }

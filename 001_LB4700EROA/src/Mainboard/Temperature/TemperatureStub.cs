@@ -14,7 +14,7 @@ public sealed class TemperatureStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(481249662);
+         return  getFloatValue((int)eTemperatureFunctionCodes.eTemperatureFC_get_TemperatureLM75);
       }
    }
 
@@ -22,7 +22,7 @@ public sealed class TemperatureStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(-1363433640);
+         return  getFloatValue((int)eTemperatureFunctionCodes.eTemperatureFC_get_TemperaturePT100);
       }
    }
 
@@ -32,7 +32,7 @@ public sealed class TemperatureStub: Selrelix.EROA.EmbeddedORB.RemoteStub
 
    public void trimOffsetPT100(float p_fSoll)
    {
-              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest(-2010540843);
+              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest((int)eTemperatureFunctionCodes.eTemperatureFC_trimOffsetPT100);
       // Only the target temperature is sent; the device takes the measured value itself.
       oDP.writeFloat(p_fSoll);
                lock (a_oORB.CommunicationInterface)
@@ -47,7 +47,7 @@ public sealed class TemperatureStub: Selrelix.EROA.EmbeddedORB.RemoteStub
 
    public void trimGainPT100(float p_fSoll, float p_fReference)
    {
-              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest(-1486919324);
+              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest((int)eTemperatureFunctionCodes.eTemperatureFC_trimGainPT100);
       // The target temperature is written before the reference value, and the device reads them in
       // this order.
       oDP.writeFloat(p_fSoll);

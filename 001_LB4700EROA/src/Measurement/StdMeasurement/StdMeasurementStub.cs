@@ -14,7 +14,7 @@ public sealed class StdMeasurementStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(-1454747868);
+         return  getFloatValue((int)eStdMeasurementFunctionCodes.eStdMeasurementFC_get_TickTime);
       }
    }
 
@@ -23,11 +23,11 @@ public sealed class StdMeasurementStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getIntValue(-827308001);
+         return  getIntValue((int)eStdMeasurementFunctionCodes.eStdMeasurementFC_get_SystemTime);
       }
       set
       {
-              setIntValue(value, -826829229);
+              setIntValue(value, (int)eStdMeasurementFunctionCodes.eStdMeasurementFC_set_SystemTime);
       }
    }
 
@@ -38,7 +38,7 @@ public sealed class StdMeasurementStub: Selrelix.EROA.EmbeddedORB.RemoteStub
       {
          // The unit and the description are fetched with differently sized string calls, so each
          // has its own fixed length on the wire.
-         return  getString16Value(-1067620147);
+         return  getString16Value((int)eStdMeasurementFunctionCodes.eStdMeasurementFC_get_PV_Unit);
       }
    }
 
@@ -46,7 +46,7 @@ public sealed class StdMeasurementStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getString32Value(-1793305655);
+         return  getString32Value((int)eStdMeasurementFunctionCodes.eStdMeasurementFC_get_PV_Description);
       }
    }
 
@@ -54,11 +54,11 @@ public sealed class StdMeasurementStub: Selrelix.EROA.EmbeddedORB.RemoteStub
    {
       get
       {
-         return  getFloatValue(101621004);
+         return  getFloatValue((int)eStdMeasurementFunctionCodes.eStdMeasurementFC_get_PV_DampingValue);
       }
       set
       {
-              setFloatValue(value, 102347072);
+              setFloatValue(value, (int)eStdMeasurementFunctionCodes.eStdMeasurementFC_set_PV_DampingValue);
       }
    }
 
@@ -66,7 +66,7 @@ public sealed class StdMeasurementStub: Selrelix.EROA.EmbeddedORB.RemoteStub
 
    public StdRadiometryData getRadiometryData()
    {
-              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest(-1266534931);
+              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest((int)eStdMeasurementFunctionCodes.eStdMeasurementFC_getRadiometryData);
 
     StdRadiometryData oRec;
 
@@ -96,7 +96,7 @@ public sealed class StdMeasurementStub: Selrelix.EROA.EmbeddedORB.RemoteStub
 
    public StdPV getPV()
    {
-              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest(-535446753);
+              Selrelix.EROA.EmbeddedORB.EIOP.EIOP_DataPacket oDP = prepareDataRequest((int)eStdMeasurementFunctionCodes.eStdMeasurementFC_getPV);
 
     StdPV oRec;
 

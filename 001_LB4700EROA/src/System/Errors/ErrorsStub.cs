@@ -19,7 +19,7 @@ namespace LB_4700.EROA.System.Errors
 		{
 			get
 			{
-				return this.getByteValue(1952190286);
+				return this.getByteValue((int)eErrorsFunctionCodes.eErrorsFC_get_ErrLogSize);
 			}
 		}
 
@@ -27,13 +27,13 @@ namespace LB_4700.EROA.System.Errors
 		{
 			get
 			{
-				return this.getByteValue(361685476);
+				return this.getByteValue((int)eErrorsFunctionCodes.eErrorsFC_get_ErrLogLength);
 			}
 		}
 
 		public errorItem viewErrorHistory(byte p_btIndex)
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(-886706410);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eErrorsFunctionCodes.eErrorsFC_viewErrorHistory);
 			eiop_DataPacket.writeByte(p_btIndex);
 			errorItem result;
 			// Holding the shared communication interface keeps this request and its response
@@ -56,7 +56,7 @@ namespace LB_4700.EROA.System.Errors
 
 		public errorItem viewActualError()
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(-1433423121);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eErrorsFunctionCodes.eErrorsFC_viewActualError);
 			errorItem result;
 			lock (this.a_oORB.CommunicationInterface)
 			{
@@ -77,7 +77,7 @@ namespace LB_4700.EROA.System.Errors
 		/// </summary>
 		public void ackError(int p_iDescriptor)
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(197245391);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eErrorsFunctionCodes.eErrorsFC_ackError);
 			eiop_DataPacket.writeInt(p_iDescriptor);
 			lock (this.a_oORB.CommunicationInterface)
 			{
@@ -90,7 +90,7 @@ namespace LB_4700.EROA.System.Errors
 
 		public void clearErrors(int p_iComponentCode)
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(-825796114);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eErrorsFunctionCodes.eErrorsFC_clearErrors);
 			eiop_DataPacket.writeInt(p_iComponentCode);
 			lock (this.a_oORB.CommunicationInterface)
 			{
@@ -101,7 +101,7 @@ namespace LB_4700.EROA.System.Errors
 
 		public void clearAllErrors()
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(-513086678);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eErrorsFunctionCodes.eErrorsFC_clearAllErrors);
 			lock (this.a_oORB.CommunicationInterface)
 			{
 				base.sendDataRequest(eiop_DataPacket);
@@ -115,7 +115,7 @@ namespace LB_4700.EROA.System.Errors
 		/// </summary>
 		public errLogRecord getErrorInfo(int p_iComponentCode, byte p_btIndex)
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(-193595886);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eErrorsFunctionCodes.eErrorsFC_getErrorInfo);
 			eiop_DataPacket.writeInt(p_iComponentCode);
 			eiop_DataPacket.writeByte(p_btIndex);
 			errLogRecord result;
@@ -143,7 +143,7 @@ namespace LB_4700.EROA.System.Errors
 		[return: MarshalAs(UnmanagedType.LPArray, SizeConst = 16)]
 		public int[] getComponentList()
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(-1240438433);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eErrorsFunctionCodes.eErrorsFC_getComponentList);
 			lock (this.a_oORB.CommunicationInterface)
 			{
 				base.sendDataRequest(eiop_DataPacket);

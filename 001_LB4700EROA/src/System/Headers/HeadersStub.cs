@@ -21,7 +21,7 @@ namespace LB_4700.EROA.System.Headers
 		/// </summary>
 		public void setModuleHeader(moduleHeader p_stHeader, byte p_btIIC_Address)
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(1520279154);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eHeadersFunctionCodes.eHeadersFC_setModuleHeader);
 			eiop_DataPacket.writeString16(p_stHeader.Company);
 			eiop_DataPacket.writeString16(p_stHeader.Module);
 			eiop_DataPacket.writeString16(p_stHeader.IdentNumber);
@@ -40,7 +40,7 @@ namespace LB_4700.EROA.System.Headers
 			// This is the same operation id as StdModuleInfoStub.getModuleHeader. The argument
 			// byte means something different there: an IIC address here and a repository number
 			// there.
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(1519642662);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eHeadersFunctionCodes.eHeadersFC_getModuleHeader);
 			eiop_DataPacket.writeByte(p_btIIC_Address);
 			moduleHeader result;
 			lock (this.a_oORB.CommunicationInterface)
@@ -58,7 +58,7 @@ namespace LB_4700.EROA.System.Headers
 
 		public void setManufactureHeader(manufactureHeader p_stHeader, byte p_btIIC_Address)
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(533301588);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eHeadersFunctionCodes.eHeadersFC_setManufactureHeader);
 			eiop_DataPacket.writeString16(p_stHeader.Company);
 			eiop_DataPacket.writeString16(p_stHeader.SerialNr);
 			eiop_DataPacket.writeString16(p_stHeader.Date);
@@ -72,7 +72,7 @@ namespace LB_4700.EROA.System.Headers
 
 		public manufactureHeader getManufactureHeader(byte p_btIIC_Address)
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(520654336);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eHeadersFunctionCodes.eHeadersFC_getManufactureHeader);
 			eiop_DataPacket.writeByte(p_btIIC_Address);
 			manufactureHeader result;
 			lock (this.a_oORB.CommunicationInterface)
@@ -88,7 +88,7 @@ namespace LB_4700.EROA.System.Headers
 
 		public void setTestHeader(testHeader p_stHeader, byte p_btIIC_Address)
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(1530569373);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eHeadersFunctionCodes.eHeadersFC_setTestHeader);
 			eiop_DataPacket.writeString16(p_stHeader.SoftwareName);
 			eiop_DataPacket.writeString16(p_stHeader.SoftwareID);
 			// SoftwareVersion uses the 8-sized string encoding and Result uses the 32-sized one,
@@ -110,7 +110,7 @@ namespace LB_4700.EROA.System.Headers
 
 		public testHeader getTestHeader(byte p_btIIC_Address)
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(1529907593);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eHeadersFunctionCodes.eHeadersFC_getTestHeader);
 			eiop_DataPacket.writeByte(p_btIIC_Address);
 			testHeader result;
 			lock (this.a_oORB.CommunicationInterface)
@@ -132,7 +132,7 @@ namespace LB_4700.EROA.System.Headers
 
 		public void eraseRepository(int p_iComponentCode)
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(114597747);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eHeadersFunctionCodes.eHeadersFC_eraseRepository);
 			eiop_DataPacket.writeInt(p_iComponentCode);
 			lock (this.a_oORB.CommunicationInterface)
 			{
@@ -148,7 +148,7 @@ namespace LB_4700.EROA.System.Headers
 		[return: MarshalAs(UnmanagedType.LPArray, SizeConst = 64)]
 		public byte[] dumpRepository(int p_iComponentCode, int p_iOffset)
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(-1281600419);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eHeadersFunctionCodes.eHeadersFC_dumpRepository);
 			eiop_DataPacket.writeInt(p_iComponentCode);
 			eiop_DataPacket.writeInt(p_iOffset);
 			lock (this.a_oORB.CommunicationInterface)

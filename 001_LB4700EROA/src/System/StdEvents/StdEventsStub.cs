@@ -19,7 +19,7 @@ namespace LB_4700.EROA.System.StdEvents
 		/// </summary>
 		public StdActiveEvent viewActive()
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(1170055233);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eStdEventsFunctionCodes.eStdEventsFC_viewActive);
 			StdActiveEvent result;
 			lock (this.a_oORB.CommunicationInterface)
 			{
@@ -37,7 +37,7 @@ namespace LB_4700.EROA.System.StdEvents
 
 		public void acknowledge(int p_iComponentCode)
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(-2101387974);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eStdEventsFunctionCodes.eStdEventsFC_acknowledge);
 			eiop_DataPacket.writeInt(p_iComponentCode);
 			lock (this.a_oORB.CommunicationInterface)
 			{
@@ -48,7 +48,7 @@ namespace LB_4700.EROA.System.StdEvents
 
 		public byte getNumberOfLogEntries()
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(18162302);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eStdEventsFunctionCodes.eStdEventsFC_getNumberOfLogEntries);
 			lock (this.a_oORB.CommunicationInterface)
 			{
 				base.sendDataRequest(eiop_DataPacket);
@@ -63,7 +63,7 @@ namespace LB_4700.EROA.System.StdEvents
 		/// </summary>
 		public StdEventLogEntry getLogEntry(byte p_btEntryNumber)
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(-1117794527);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eStdEventsFunctionCodes.eStdEventsFC_getLogEntry);
 			eiop_DataPacket.writeByte(p_btEntryNumber);
 			StdEventLogEntry result;
 			lock (this.a_oORB.CommunicationInterface)
@@ -82,7 +82,7 @@ namespace LB_4700.EROA.System.StdEvents
 
 		public void clearLog()
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(-1203460133);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eStdEventsFunctionCodes.eStdEventsFC_clearLog);
 			lock (this.a_oORB.CommunicationInterface)
 			{
 				base.sendDataRequest(eiop_DataPacket);
@@ -92,7 +92,7 @@ namespace LB_4700.EROA.System.StdEvents
 
 		public byte getNumberOfSummaryEntries()
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(-1512438871);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eStdEventsFunctionCodes.eStdEventsFC_getNumberOfSummaryEntries);
 			lock (this.a_oORB.CommunicationInterface)
 			{
 				base.sendDataRequest(eiop_DataPacket);
@@ -103,7 +103,7 @@ namespace LB_4700.EROA.System.StdEvents
 
 		public StdEventSummaryEntry getSummaryEntry(byte p_btEntryNumber)
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(-688470531);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eStdEventsFunctionCodes.eStdEventsFC_getSummaryEntry);
 			eiop_DataPacket.writeByte(p_btEntryNumber);
 			StdEventSummaryEntry result;
 			lock (this.a_oORB.CommunicationInterface)
@@ -128,7 +128,7 @@ namespace LB_4700.EROA.System.StdEvents
 
 		public void clearSummary()
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(-915822944);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eStdEventsFunctionCodes.eStdEventsFC_clearSummary);
 			lock (this.a_oORB.CommunicationInterface)
 			{
 				base.sendDataRequest(eiop_DataPacket);

@@ -15,7 +15,7 @@ namespace LB_4700.EROA.System.StdModuleInfo
 
 		public byte getNumberOfRepos()
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(403395317);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eStdModuleInfoFunctionCodes.eStdModuleInfoFC_getNumberOfRepos);
 			lock (this.a_oORB.CommunicationInterface)
 			{
 				base.sendDataRequest(eiop_DataPacket);
@@ -30,7 +30,7 @@ namespace LB_4700.EROA.System.StdModuleInfo
 		/// </summary>
 		public byte getRepoNumber(string p_osIdentNumber)
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(-1719980996);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eStdModuleInfoFunctionCodes.eStdModuleInfoFC_getRepoNumber);
 			eiop_DataPacket.writeString16(p_osIdentNumber);
 			lock (this.a_oORB.CommunicationInterface)
 			{
@@ -42,7 +42,7 @@ namespace LB_4700.EROA.System.StdModuleInfo
 
 		public StdModuleHeader getModuleHeader(byte p_btRepoNumber)
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(1519642662);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eStdModuleInfoFunctionCodes.eStdModuleInfoFC_getModuleHeader);
 			eiop_DataPacket.writeByte(p_btRepoNumber);
 			StdModuleHeader result;
 			lock (this.a_oORB.CommunicationInterface)
@@ -60,7 +60,7 @@ namespace LB_4700.EROA.System.StdModuleInfo
 
 		public StdManufacturerHeader getManufacturerHeader(byte p_btRepoNumber)
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(1424275211);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eStdModuleInfoFunctionCodes.eStdModuleInfoFC_getManufacturerHeader);
 			eiop_DataPacket.writeByte(p_btRepoNumber);
 			StdManufacturerHeader result;
 			lock (this.a_oORB.CommunicationInterface)
@@ -76,7 +76,7 @@ namespace LB_4700.EROA.System.StdModuleInfo
 
 		public StdTestHeader getTestHeader(byte p_btRepoNumber)
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(1529907593);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eStdModuleInfoFunctionCodes.eStdModuleInfoFC_getTestHeader);
 			eiop_DataPacket.writeByte(p_btRepoNumber);
 			StdTestHeader result;
 			lock (this.a_oORB.CommunicationInterface)

@@ -19,7 +19,7 @@ namespace LB_4700.EROA.System.StdSystem
 		{
 			get
 			{
-				return base.getIntValue(-1400155672);
+				return base.getIntValue((int)eStdSystemFunctionCodes.eStdSystemFC_get_UniqueId);
 			}
 		}
 
@@ -27,11 +27,11 @@ namespace LB_4700.EROA.System.StdSystem
 		{
 			get
 			{
-				return base.getString16Value(-1968229322);
+				return base.getString16Value((int)eStdSystemFunctionCodes.eStdSystemFC_get_SerialNr);
 			}
 			set
 			{
-				base.setString16Value(value, -1968210838);
+				base.setString16Value(value, (int)eStdSystemFunctionCodes.eStdSystemFC_set_SerialNr);
 			}
 		}
 
@@ -39,11 +39,11 @@ namespace LB_4700.EROA.System.StdSystem
 		{
 			get
 			{
-				return base.getString16Value(1020159200);
+				return base.getString16Value((int)eStdSystemFunctionCodes.eStdSystemFC_get_IdentNr);
 			}
 			set
 			{
-				base.setString16Value(value, 1020176204);
+				base.setString16Value(value, (int)eStdSystemFunctionCodes.eStdSystemFC_set_IdentNr);
 			}
 		}
 
@@ -55,11 +55,11 @@ namespace LB_4700.EROA.System.StdSystem
 		{
 			get
 			{
-				return base.getIntValue(-675044170);
+				return base.getIntValue((int)eStdSystemFunctionCodes.eStdSystemFC_get_Time);
 			}
 			set
 			{
-				base.setIntValue(value, -675043598);
+				base.setIntValue(value, (int)eStdSystemFunctionCodes.eStdSystemFC_set_Time);
 			}
 		}
 
@@ -67,7 +67,7 @@ namespace LB_4700.EROA.System.StdSystem
 		{
 			get
 			{
-				return base.getByteValue(506812185);
+				return base.getByteValue((int)eStdSystemFunctionCodes.eStdSystemFC_get_NE107_Status);
 			}
 		}
 
@@ -75,7 +75,7 @@ namespace LB_4700.EROA.System.StdSystem
 		{
 			get
 			{
-				return base.getByteValue(1322702021);
+				return base.getByteValue((int)eStdSystemFunctionCodes.eStdSystemFC_get_DeviceState);
 			}
 		}
 
@@ -84,7 +84,7 @@ namespace LB_4700.EROA.System.StdSystem
 		/// </summary>
 		public void reset(int p_iCode)
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(1636124867);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eStdSystemFunctionCodes.eStdSystemFC_reset);
 			eiop_DataPacket.writeInt(p_iCode);
 			lock (this.a_oORB.CommunicationInterface)
 			{
@@ -98,7 +98,7 @@ namespace LB_4700.EROA.System.StdSystem
 		/// </summary>
 		public StdAppData getApplicationData()
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(-1312276689);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eStdSystemFunctionCodes.eStdSystemFC_getApplicationData);
 			StdAppData result;
 			lock (this.a_oORB.CommunicationInterface)
 			{

@@ -19,7 +19,7 @@ namespace LB_4700.EROA.System.System
 		{
 			get
 			{
-				return base.getIntValue(-1400155672);
+				return base.getIntValue((int)eSystemFunctionCodes.eSystemFC_get_UniqueId);
 			}
 		}
 
@@ -27,11 +27,11 @@ namespace LB_4700.EROA.System.System
 		{
 			get
 			{
-				return base.getString16Value(-1968229322);
+				return base.getString16Value((int)eSystemFunctionCodes.eSystemFC_get_SerialNr);
 			}
 			set
 			{
-				base.setString16Value(value, -1968210838);
+				base.setString16Value(value, (int)eSystemFunctionCodes.eSystemFC_set_SerialNr);
 			}
 		}
 
@@ -39,11 +39,11 @@ namespace LB_4700.EROA.System.System
 		{
 			get
 			{
-				return base.getString16Value(1020159200);
+				return base.getString16Value((int)eSystemFunctionCodes.eSystemFC_get_IdentNr);
 			}
 			set
 			{
-				base.setString16Value(value, 1020176204);
+				base.setString16Value(value, (int)eSystemFunctionCodes.eSystemFC_set_IdentNr);
 			}
 		}
 
@@ -51,7 +51,7 @@ namespace LB_4700.EROA.System.System
 		{
 			get
 			{
-				return base.getIntValue(445506692);
+				return base.getIntValue((int)eSystemFunctionCodes.eSystemFC_get_WorkMode);
 			}
 		}
 
@@ -63,11 +63,11 @@ namespace LB_4700.EROA.System.System
 		{
 			get
 			{
-				return base.getDoubleValue(-675044170);
+				return base.getDoubleValue((int)eSystemFunctionCodes.eSystemFC_get_Time);
 			}
 			set
 			{
-				base.setDoubleValue(value, -675043598);
+				base.setDoubleValue(value, (int)eSystemFunctionCodes.eSystemFC_set_Time);
 			}
 		}
 
@@ -75,13 +75,13 @@ namespace LB_4700.EROA.System.System
 		{
 			get
 			{
-				return base.getDoubleValue(-836569405);
+				return base.getDoubleValue((int)eSystemFunctionCodes.eSystemFC_get_LastValidTime);
 			}
 		}
 
 		public sApplicationData getApplicationData()
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(-1312276689);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eSystemFunctionCodes.eSystemFC_getApplicationData);
 			sApplicationData result;
 			lock (this.a_oORB.CommunicationInterface)
 			{
@@ -98,7 +98,7 @@ namespace LB_4700.EROA.System.System
 
 		public void stopWatchDog()
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(1256630166);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eSystemFunctionCodes.eSystemFC_stopWatchDog);
 			lock (this.a_oORB.CommunicationInterface)
 			{
 				base.sendDataRequest(eiop_DataPacket);
@@ -111,7 +111,7 @@ namespace LB_4700.EROA.System.System
 		/// </summary>
 		public void softReset()
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(-1918451451);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eSystemFunctionCodes.eSystemFC_softReset);
 			lock (this.a_oORB.CommunicationInterface)
 			{
 				base.sendDataRequest(eiop_DataPacket);
@@ -121,7 +121,7 @@ namespace LB_4700.EROA.System.System
 
 		public void factoryReset()
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(1287840324);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eSystemFunctionCodes.eSystemFC_factoryReset);
 			lock (this.a_oORB.CommunicationInterface)
 			{
 				base.sendDataRequest(eiop_DataPacket);
@@ -131,7 +131,7 @@ namespace LB_4700.EROA.System.System
 
 		public void deliveryReset()
 		{
-			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest(2074169920);
+			EIOP_DataPacket eiop_DataPacket = base.prepareDataRequest((int)eSystemFunctionCodes.eSystemFC_deliveryReset);
 			lock (this.a_oORB.CommunicationInterface)
 			{
 				base.sendDataRequest(eiop_DataPacket);
