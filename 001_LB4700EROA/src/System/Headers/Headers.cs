@@ -53,7 +53,7 @@ namespace LB_4700.EROA.System.Headers
 		public int AdapterRevision;
 		public int TotalTests;
 		public int SuccessfulTests;
-		public int ErroneouslyTest;
+		public int FailedTests;
 		public string Result;
 	}
 }

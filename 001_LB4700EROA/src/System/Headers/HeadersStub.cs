@@ -98,7 +98,7 @@ namespace LB_4700.EROA.System.Headers
 			eiop_DataPacket.writeInt(p_stHeader.AdapterRevision);
 			eiop_DataPacket.writeInt(p_stHeader.TotalTests);
 			eiop_DataPacket.writeInt(p_stHeader.SuccessfulTests);
-			eiop_DataPacket.writeInt(p_stHeader.ErroneouslyTest);
+			eiop_DataPacket.writeInt(p_stHeader.FailedTests);
 			eiop_DataPacket.writeString32(p_stHeader.Result);
 			eiop_DataPacket.writeByte(p_btIIC_Address);
 			lock (this.a_oORB.CommunicationInterface)
@@ -125,7 +125,7 @@ namespace LB_4700.EROA.System.Headers
 			result.AdapterRevision = eiop_DataPacket.readInt();
 			result.TotalTests = eiop_DataPacket.readInt();
 			result.SuccessfulTests = eiop_DataPacket.readInt();
-			result.ErroneouslyTest = eiop_DataPacket.readInt();
+			result.FailedTests = eiop_DataPacket.readInt();
 			result.Result = eiop_DataPacket.readString32();
 			return result;
 		}

@@ -25,7 +25,7 @@ namespace LB_4700.DataHandler.Util
 
         public static DateTime secondsToDateTime(int p_iBaseYear, double p_dSeconds)
         {
-            double beginDateTime = new DateTime(p_iBaseYear, 1, 1).ToOADate(); ;
+            double beginDateTime = new DateTime(p_iBaseYear, 1, 1).ToOADate();
             // Example: base 2000 with 3600 seconds gives 1 Jan 2000 01:00.
             double endDateTime = beginDateTime + (p_dSeconds / (24 * 60 * 60));
             return DateTime.FromOADate(endDateTime);
