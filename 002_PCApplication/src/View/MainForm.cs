@@ -337,7 +337,7 @@ namespace PC_Application.View {
         /// <summary>
         /// Change size of navigator window to given parameter
         /// </summary>
-        /// <param name="p_oSender"></param>
+        /// <param name="sender"></param>
         /// <param name="e"></param>
         private void guiKNL_ButtonLeft_Click(object sender, EventArgs e) {
 
@@ -364,7 +364,7 @@ namespace PC_Application.View {
         /// <summary>
         /// Change detail pages content to selected page.
         /// </summary>
-        /// <param name="p_oSender"></param>
+        /// <param name="sender"></param>
         /// <param name="e"></param>
         private void guiNavigatorRight_SelectedPageChanged(object sender, EventArgs e) {            
             LoadPageValues();
@@ -373,8 +373,8 @@ namespace PC_Application.View {
         /// <summary>
         /// Load page after selection within page tree
         /// </summary>
-        /// <param name="p_oSender"></param>
-        /// <param name="e"></param>
+        /// <param name="sender"></param>
+        /// <param name="p_oPage"></param>
         private void onPageNode_Clicked(object sender, Object p_oPage) {
             if (p_oPage != null) {
                 if (p_oPage.GetType() == typeof (KryptonPage)) {
@@ -449,7 +449,7 @@ namespace PC_Application.View {
         /// <summary>
         /// Event handler for progress bar updates
         /// </summary>
-        /// <param name="p_oSender">Object where event comes from</param>
+        /// <param name="sender">Object where event comes from</param>
         /// <param name="p_iValue">new progress value</param>
         private void onProgressBar_Update(Object sender, int p_iValue) {
             //Check for valid input value and adapt to progress bar limit, if necessary
@@ -567,7 +567,7 @@ namespace PC_Application.View {
         /// Changes the image index for the treeview nodes
         /// </summary>
         /// <param name="p_oNode"></param>
-        /// <param name="page"></param>
+        /// <param name="p_oPage"></param>
         /// <param name="p_iImageIndex"></param>
         private void changeImage(TreeNode p_oNode, KryptonPage p_oPage, int p_iImageIndex) {
 
@@ -576,8 +576,8 @@ namespace PC_Application.View {
                 if (p_oNode.GetType() == typeof(XmlPageNode)) {
 
                     if (((XmlPageNode)p_oNode).Page == p_oPage) {
-                        ((TreeNode)(XmlPageNode)p_oNode).ImageIndex = p_iImageIndex;
-                        ((TreeNode)(XmlPageNode)p_oNode).SelectedImageIndex = p_iImageIndex;
+                        p_oNode.ImageIndex = p_iImageIndex;
+                        p_oNode.SelectedImageIndex = p_iImageIndex;
                         return;
                     }
                 }
@@ -600,8 +600,8 @@ namespace PC_Application.View {
             ((ControlPage)p_oPageContent).UpdateProgressBar += new UpdateProgressBarDelegate(this.onProgressBar_Update);
             p_oPageContent.Dock = DockStyle.Fill;
             oPage.Controls.Add(p_oPageContent);
-            oPage.StateNormal.Page.Color1 = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            oPage.StateNormal.Page.Color2 = System.Drawing.Color.FromArgb(((int)(((byte)(165)))), ((int)(((byte)(194)))), ((int)(((byte)(215)))));
+            oPage.StateNormal.Page.Color1 = System.Drawing.Color.FromArgb(255, 255, 255);
+            oPage.StateNormal.Page.Color2 = System.Drawing.Color.FromArgb(165, 194, 215);
             oPage.StateNormal.Page.ColorAngle = 75F;
             oPage.StateNormal.Page.ColorStyle = PaletteColorStyle.Rounding4;
             //Add page to dictionary (page is source element)
@@ -613,7 +613,7 @@ namespace PC_Application.View {
         /// <summary>
         /// Loads pages for tree view nodes, which are linked with a page
         /// </summary>
-        /// <param name="node"></param>
+        /// <param name="p_oNode"></param>
         private void loadPages(TreeNode p_oNode) {
             // Counts the keys visited so far for this node; it restarts at 0 for every node.
             int i = 0;
@@ -623,8 +623,8 @@ namespace PC_Application.View {
                     //Set page for node after creation
                     if (p_oNode.GetType() == typeof(XmlPageNode)) {
                         //Set print preview image index to closed page tree view node
-                        ((TreeNode)(XmlPageNode)p_oNode).ImageIndex = 2;
-                        ((TreeNode)(XmlPageNode)p_oNode).SelectedImageIndex = 2;
+                        p_oNode.ImageIndex = 2;
+                        p_oNode.SelectedImageIndex = 2;
 
                         foreach (int pageID in a_oPageSetup.Keys) {
                             // Int32.Parse throws when PageID is not numeric. The outer catch then

@@ -78,7 +78,7 @@ namespace PC_Application.Util.InputOutput
 					}
 					else throw new ArgumentException("Data type not supported");
 					
-					this.Tag = (bool)Checked;
+					this.Tag = Checked;
 				}
 			}
 			catch(Exception e)

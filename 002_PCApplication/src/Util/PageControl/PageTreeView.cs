@@ -26,31 +26,31 @@ namespace PC_Application.Util.PageControl {
 		/// This field backs PageNodeDoubleClicked and holds the combined handlers.
 		/// OnNodeMouseDoubleClick invokes it directly.
 		/// </summary>
-		PageNodeDoubleClickEventHandler s;
+		PageNodeDoubleClickEventHandler _pageNodeDoubleClicked;
 		/// <summary>
 		/// Raised when a KryptonPage is double clicked on the control.
 		/// </summary>
 		public event PageNodeDoubleClickEventHandler PageNodeDoubleClicked {
 			add {
-				PageNodeDoubleClickEventHandler PageNodeClickHandler;
+				PageNodeDoubleClickEventHandler PageNodeDoubleClickHandler;
 				PageNodeDoubleClickEventHandler assumedValue;
-				PageNodeClickHandler=this.s;
+				PageNodeDoubleClickHandler=this._pageNodeDoubleClicked;
 				// This is a lock-free compare-and-swap retry. If another thread changed the field
 				// between the read and the swap, the loop retries with the newer delegate so that
 				// no subscription is lost.
 				do {
-					assumedValue=PageNodeClickHandler;
-					PageNodeClickHandler=System.Threading.Interlocked.CompareExchange<PageNodeDoubleClickEventHandler>(ref this.s, (PageNodeDoubleClickEventHandler)System.Delegate.Combine(assumedValue, value), assumedValue);
-				} while(assumedValue!=PageNodeClickHandler);
+					assumedValue=PageNodeDoubleClickHandler;
+					PageNodeDoubleClickHandler=System.Threading.Interlocked.CompareExchange<PageNodeDoubleClickEventHandler>(ref this._pageNodeDoubleClicked, (PageNodeDoubleClickEventHandler)System.Delegate.Combine(assumedValue, value), assumedValue);
+				} while(assumedValue!=PageNodeDoubleClickHandler);
 			}
 			remove {
-				PageNodeDoubleClickEventHandler PageNodeClickHandler;
+				PageNodeDoubleClickEventHandler PageNodeDoubleClickHandler;
 				PageNodeDoubleClickEventHandler assumedValue;
-				PageNodeClickHandler=this.s;
+				PageNodeDoubleClickHandler=this._pageNodeDoubleClicked;
 				do {
-					assumedValue=PageNodeClickHandler;
-					PageNodeClickHandler=System.Threading.Interlocked.CompareExchange<PageNodeDoubleClickEventHandler>(ref this.s, (PageNodeDoubleClickEventHandler)System.Delegate.Remove(assumedValue, value), assumedValue);
-				} while(assumedValue!=PageNodeClickHandler);
+					assumedValue=PageNodeDoubleClickHandler;
+					PageNodeDoubleClickHandler=System.Threading.Interlocked.CompareExchange<PageNodeDoubleClickEventHandler>(ref this._pageNodeDoubleClicked, (PageNodeDoubleClickEventHandler)System.Delegate.Remove(assumedValue, value), assumedValue);
+				} while(assumedValue!=PageNodeDoubleClickHandler);
 			}
 		}
 		/// <summary>
@@ -63,25 +63,25 @@ namespace PC_Application.Util.PageControl {
 		/// <summary>
 		/// This field backs PageNodeClicked and is invoked directly by OnNodeMouseClick.
 		/// </summary>
-		PageNodeClickEventHandler t;
+		PageNodeClickEventHandler _pageNodeClicked;
 		/// <summary>
 		/// Raised when a KryptonPage is clicked on the control.
 		/// </summary>
 		public event PageNodeClickEventHandler PageNodeClicked {
 			add {
-				PageNodeClickEventHandler PageNodeClickHandler = this.t;
+				PageNodeClickEventHandler PageNodeClickHandler = this._pageNodeClicked;
 				PageNodeClickEventHandler assumedValue;
 				do {
 					assumedValue = PageNodeClickHandler;
-					PageNodeClickHandler = System.Threading.Interlocked.CompareExchange<PageNodeClickEventHandler>(ref this.t, (PageNodeClickEventHandler)System.Delegate.Combine(assumedValue, value), assumedValue);
+					PageNodeClickHandler = System.Threading.Interlocked.CompareExchange<PageNodeClickEventHandler>(ref this._pageNodeClicked, (PageNodeClickEventHandler)System.Delegate.Combine(assumedValue, value), assumedValue);
 				} while(assumedValue != PageNodeClickHandler);
 			}
 			remove {
-				PageNodeClickEventHandler PageNodeClickHandler = this.t;
+				PageNodeClickEventHandler PageNodeClickHandler = this._pageNodeClicked;
 				PageNodeClickEventHandler assumedValue;
 				do {
 					assumedValue = PageNodeClickHandler;
-					PageNodeClickHandler = System.Threading.Interlocked.CompareExchange<PageNodeClickEventHandler>(ref this.t, (PageNodeClickEventHandler)System.Delegate.Remove(assumedValue, value), assumedValue);
+					PageNodeClickHandler = System.Threading.Interlocked.CompareExchange<PageNodeClickEventHandler>(ref this._pageNodeClicked, (PageNodeClickEventHandler)System.Delegate.Remove(assumedValue, value), assumedValue);
 				} while(assumedValue != PageNodeClickHandler);
 			}
 		}
@@ -217,8 +217,8 @@ namespace PC_Application.Util.PageControl {
 			// Both click events use _dragNode, which is set in OnMouseDown, not the node in the
 			// event args. Nothing is raised if the press was not on an XmlPageNode.
 			if (this._dragNode != null) {
-				if (this.s != null) {
-					this.s(this, this._dragNode.Page);
+				if (this._pageNodeDoubleClicked != null) {
+					this._pageNodeDoubleClicked(this, this._dragNode.Page);
 				}
 			}
 		}
@@ -228,8 +228,8 @@ namespace PC_Application.Util.PageControl {
 		/// <param name="e">A TreeNodeMouseClickEventArgs that contains the event data.</param>
 		protected override void OnNodeMouseClick(TreeNodeMouseClickEventArgs e) {
 			if (this._dragNode != null) {
-				if (this.t != null) {
-					this.t(this, this._dragNode.Page);
+				if (this._pageNodeClicked != null) {
+					this._pageNodeClicked(this, this._dragNode.Page);
 				}
 			}
 		}

@@ -80,8 +80,8 @@ namespace PC_Application.Util.PropertyControls {
 					this.Tag = this.Checked;
 				}
 			}
-			catch (Exception foo) {
-				KryptonMessageBox.Show("An error occurred during parameter writing. Please try again...\n[" + foo.Message + ": " + foo.InnerException + "]", "Property CheckBox", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			catch (Exception e) {
+				KryptonMessageBox.Show("An error occurred during parameter writing. Please try again...\n[" + e.Message + ": " + e.InnerException + "]", "Property CheckBox", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				// On failure the check state rolls back to the last value in Tag.
 				this.Checked = (bool)this.Tag;
 			}

@@ -84,8 +84,8 @@ namespace PC_Application.Util.PropertyControls {
 					this.Tag = this.Checked;
 				}
 			}
-			catch (Exception foo) {
-				KryptonMessageBox.Show("An error occurred during parameter writing. Please try again...\n[" + foo.Message + ": " + foo.InnerException + "]" , "Property CheckButton", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			catch (Exception e) {
+				KryptonMessageBox.Show("An error occurred during parameter writing. Please try again...\n[" + e.Message + ": " + e.InnerException + "]" , "Property CheckButton", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				this.Checked = (bool)this.Tag;
 			}
 		}// setProperty

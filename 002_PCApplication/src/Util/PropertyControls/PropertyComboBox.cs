@@ -80,8 +80,8 @@ namespace PC_Application.Util.PropertyControls {
 					this.Tag = this.SelectedIndex;
 				}
 			}
-			catch (Exception foo) {
-				KryptonMessageBox.Show("An error occurred during parameter writing. Please try again...\n[" + foo.Message + ": " + foo.InnerException + "]" , "Property ComboBox", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			catch (Exception e) {
+				KryptonMessageBox.Show("An error occurred during parameter writing. Please try again...\n[" + e.Message + ": " + e.InnerException + "]" , "Property ComboBox", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				this.SelectedIndex = (int)this.Tag;
 			}
 		}// setProperty
@@ -114,12 +114,12 @@ namespace PC_Application.Util.PropertyControls {
 					}
 					else if (prop.PropertyType == typeof(int)) {
 						Action<int>		setVal	= (Action<int>)Delegate.CreateDelegate(typeof(Action<int>), this.a_oStub, prop.GetSetMethod());
-						int r_btMask = 0; int	val = this.Value;
+						int r_iMask = 0; int	val = this.Value;
 						while(val-- > 0) {
-							if (r_btMask != 0) r_btMask <<= p_btShift;
-							else r_btMask |= p_btMask;
+							if (r_iMask != 0) r_iMask <<= p_btShift;
+							else r_iMask |= p_btMask;
 						}
-						setVal(r_btMask);
+						setVal(r_iMask);
 					}
 					else {
 						throw new ArgumentException("Data type not supported");
@@ -128,8 +128,8 @@ namespace PC_Application.Util.PropertyControls {
 					this.Tag = this.SelectedIndex;
 				}
 			}
-			catch (Exception foo) {
-				KryptonMessageBox.Show("An error occurred during parameter writing. Please try again...\n[" + foo.Message + ": " + foo.InnerException + "]" , "Property ComboBox", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			catch (Exception e) {
+				KryptonMessageBox.Show("An error occurred during parameter writing. Please try again...\n[" + e.Message + ": " + e.InnerException + "]" , "Property ComboBox", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				this.SelectedIndex = (int)this.Tag;
 			}
 		}// setProperty
@@ -148,8 +148,7 @@ namespace PC_Application.Util.PropertyControls {
 
 				PropertyInfo prop = this.a_oStub.GetType().GetProperty(this.a_oProperty);
 				if (prop.PropertyType == typeof(byte)) {
-					byte val = (byte)prop.GetValue(this.a_oStub, null);
-					this.Value = val;
+					this.Value = (byte)prop.GetValue(this.a_oStub, null);
 				}
 				else if (prop.PropertyType == typeof(int)) {
 					this.Value = (int)prop.GetValue(this.a_oStub, null);

@@ -154,13 +154,11 @@ namespace PC_Application.Util.PropertyControls
                 }
                 else if (prop.PropertyType == typeof(int))
                 {
-                    int value = (int)prop.GetValue(a_oStub, null);
-                    Value = value;
+                    Value = (int)prop.GetValue(a_oStub, null);
                 }
                 else if (prop.PropertyType == typeof(byte))
                 {
-                    byte value = (byte)prop.GetValue(a_oStub, null);
-                    Value = value;
+                    Value = (byte)prop.GetValue(a_oStub, null);
                 }
                 else throw new ArgumentException("Data type not supported", "Property NumericUpDown");
             }

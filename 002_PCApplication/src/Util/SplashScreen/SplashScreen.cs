@@ -16,7 +16,7 @@ namespace PC_Application.Util.SplashScreen
 
         private static BackgroundWorker a_soWorkerThread = new BackgroundWorker();
 
-        private static int a_uiSleepTime = 500;  		// 500 ms
+        private static int a_iSleepTime = 500;  		// 500 ms
         private static int a_iSteps = 1;
         private const int SLEEP = 100;        		// 100 ms
         private const int SLEEP_MAX = 10000;
@@ -40,8 +40,8 @@ namespace PC_Application.Util.SplashScreen
             set
             {
                 // Clamped to 0..10000 ms before the progress maximum is recalculated.
-                a_uiSleepTime = (value > SLEEP_MAX) ? SLEEP_MAX : value;
-                a_uiSleepTime = (a_uiSleepTime < 0) ? 0 : a_uiSleepTime;
+                a_iSleepTime = (value > SLEEP_MAX) ? SLEEP_MAX : value;
+                a_iSleepTime = (a_iSleepTime < SLEEP_MIN) ? SLEEP_MIN : a_iSleepTime;
                 recalculate();
             }
         }
@@ -55,7 +55,7 @@ namespace PC_Application.Util.SplashScreen
         #region functions
         static private void recalculate()
         {
-            getSplashScreen().SetMaxValue(a_uiSleepTime*a_iSteps);
+            getSplashScreen().SetMaxValue(a_iSleepTime*a_iSteps);
         }
 
         static private SplashScreenForm getSplashScreen()
@@ -132,7 +132,7 @@ namespace PC_Application.Util.SplashScreen
             a_soMessage = p_osMessage;
 
             p_iTime = (p_iTime > SLEEP_MAX) ? SLEEP_MAX : p_iTime;
-            p_iTime = (p_iTime < 0) ? 0 : p_iTime;
+            p_iTime = (p_iTime < SLEEP_MIN) ? SLEEP_MIN : p_iTime;
             Thread.Sleep(p_iTime);
             if (a_soWorkerThread != null && a_soWorkerThread.IsBusy)
             {
@@ -150,19 +150,19 @@ namespace PC_Application.Util.SplashScreen
             {
                 case enAnimation.eLoading:
                     {
-                        Thread.Sleep(a_uiSleepTime / 4);
+                        Thread.Sleep(a_iSleepTime / 4);
                         a_soMessage += " .";
-                        Thread.Sleep(a_uiSleepTime / 4);
+                        Thread.Sleep(a_iSleepTime / 4);
                         a_soMessage += ".";
-                        Thread.Sleep(a_uiSleepTime / 4);
+                        Thread.Sleep(a_iSleepTime / 4);
                         a_soMessage += ".";
-                        Thread.Sleep(a_uiSleepTime / 4);
+                        Thread.Sleep(a_iSleepTime / 4);
                     }
                     break;
 
                 case enAnimation.eStatic:
                 default:
-                    Thread.Sleep(a_uiSleepTime);
+                    Thread.Sleep(a_iSleepTime);
                     break;
             }
         }
