@@ -261,33 +261,33 @@ namespace PC_Application.View.ControlPages
             // the final 100.
             Int16 numberOfElements = 6;
             Int16 percentageToAdd = (Int16)(100 / numberOfElements);
-            Int16 initialPercentage = (Int16)(100 % numberOfElements);
+            Int16 progress = (Int16)(100 % numberOfElements);
 
-            worker.ReportProgress(initialPercentage);
+            worker.ReportProgress(progress);
 
             try
             {
                 // The detector code and HV mode are loaded before updateGraphic, which selects the
                 // combo entry and enables the HV boxes from these values.
                 this.guiPTB_DetectorCode.getProperty();
-                initialPercentage += percentageToAdd;
-                worker.ReportProgress(initialPercentage);
+                progress += percentageToAdd;
+                worker.ReportProgress(progress);
 
                 this.guiPCB_ControlModeHV.getProperty();
-                initialPercentage += percentageToAdd;
-                worker.ReportProgress(initialPercentage);
+                progress += percentageToAdd;
+                worker.ReportProgress(progress);
 
                 this.guiPTB_DefaultHV.getProperty();
-                initialPercentage += percentageToAdd;
-                worker.ReportProgress(initialPercentage);
+                progress += percentageToAdd;
+                worker.ReportProgress(progress);
 
                 this.guiPTB_ManualHV.getProperty();
-                initialPercentage += percentageToAdd;
-                worker.ReportProgress(initialPercentage);
+                progress += percentageToAdd;
+                worker.ReportProgress(progress);
 
                 updateGraphic();
-                initialPercentage += percentageToAdd;
-                worker.ReportProgress(initialPercentage);
+                progress += percentageToAdd;
+                worker.ReportProgress(progress);
             }
             catch
             {

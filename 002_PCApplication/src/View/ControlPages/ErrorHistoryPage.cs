@@ -182,15 +182,15 @@ namespace PC_Application.View.ControlPages
 
                 // Reads every history slot by index; a slot with Date 0 is treated as empty and
                 // skipped, so the list only holds filled entries.
-                for (byte i = 0; i < 25 && !this.worker.CancellationPending; i++)
+                for (byte i = 0; i < ERROR_LOG_SIZE && !this.worker.CancellationPending; i++)
                 {
-                    errorItem actualError = this.a_oDevice.Errors.viewErrorHistory(i);
+                    errorItem historyItem = this.a_oDevice.Errors.viewErrorHistory(i);
 
-                    if (actualError.Date != 0)
+                    if (historyItem.Date != 0)
                     {
                         // The bound list is changed on the UI thread only; it is sorted and
                         // rebound after each added entry so the grid fills progressively.
-                        this.Invoke(new MethodInvoker(delegate { this.a_oErrorItemList.Add(new ErrorLogAccessor(actualError)); }));
+                        this.Invoke(new MethodInvoker(delegate { this.a_oErrorItemList.Add(new ErrorLogAccessor(historyItem)); }));
                         this.updateErrorList();
                     }
 

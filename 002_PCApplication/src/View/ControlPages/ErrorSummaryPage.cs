@@ -172,10 +172,10 @@ namespace PC_Application.View.ControlPages
                 int val = 1;
 
                 // read component errors
-                Int32[] errorCounter = a_oDevice.Errors.getComponentList();
+                Int32[] componentList = a_oDevice.Errors.getComponentList();
 
                 // add component count to progress bar count
-                val += errorCounter.Length;
+                val += componentList.Length;
 
                 // Progress is split into one share per component plus one spare share. For
                 // example, 6 components give val = 7, step = 14 and modu = 2. The bar starts at 2
@@ -190,9 +190,8 @@ namespace PC_Application.View.ControlPages
                 clearErrorList();
 
                 // read errorLog entries
-                Int32 ii;
-                Byte jj;
-                foreach (Int32 i in errorCounter)
+                Byte index;
+                foreach (Int32 component in componentList)
                 {
                     // A Stop, load or clear request ends the read here.
                     if (worker.CancellationPending)
@@ -200,20 +199,19 @@ namespace PC_Application.View.ControlPages
                         e.Cancel = true;
                         break;
                     }
-                    ii = i;
                     // A zero entry for a component is not read at all, but its progress step is
                     // still added below, so the bar stays consistent with val.
-                    if (ii != 0)
+                    if (component != 0)
                     {
                         // iterate through all lines
-                        for (jj = 0; jj < COMPONENT_ERROR_COUNT && !worker.CancellationPending; jj++)
+                        for (index = 0; index < COMPONENT_ERROR_COUNT && !worker.CancellationPending; index++)
                         {
                             try
                             {
                                 // Each record is wrapped as it is read, so the grid fills up entry
                                 // by entry instead of after the whole read. The bound list is
                                 // changed on the UI thread only.
-                                ServiceLogAccessor accessor = new ServiceLogAccessor(a_oDevice.Errors.getErrorInfo(ii, jj));
+                                ServiceLogAccessor accessor = new ServiceLogAccessor(a_oDevice.Errors.getErrorInfo(component, index));
                                 this.Invoke(new MethodInvoker(() => a_oServiceLogList.Add(accessor)));
                                 updateErrorList();
 

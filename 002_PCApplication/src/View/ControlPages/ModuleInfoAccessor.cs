@@ -101,8 +101,8 @@ namespace PC_Application.View.ControlPages
                         // Any number other than 0 is FAILED, for example "3". Text that is not a
                         // number also gives FAILED through the catch. Int32.Parse accepts
                         // surrounding whitespace, so " 0" gives OK.
-                        var t_iTesstNr = Int32.Parse(a_sTestHeader.Result);
-                        if (t_iTesstNr == 0)
+                        var t_iTestResult = Int32.Parse(a_sTestHeader.Result);
+                        if (t_iTestResult == 0)
                             return "OK";
                         else
                             return "FAILED";

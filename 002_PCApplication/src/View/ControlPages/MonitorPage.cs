@@ -175,11 +175,11 @@ namespace PC_Application.View.ControlPages
             int tmpsteps = 2;
             // With two steps each step is worth 50, and 100 % 2 is 0, so the first report is 0%
             // and the second is 50%; the final 100% comes only from the completed handler.
-            int tmpprogress = 100 / tmpsteps;
+            int tmpstep = 100 / tmpsteps;
 
             // Start of thread --> show 0%
-            int tmpcount = 100 % tmpsteps;
-            worker.ReportProgress(tmpcount);
+            int tmpprogress = 100 % tmpsteps;
+            worker.ReportProgress(tmpprogress);
 
             // Initialize page object --> show 50%
             try
@@ -188,8 +188,8 @@ namespace PC_Application.View.ControlPages
                 // blocks until the controls are disabled; an exception from there lands in the
                 // catch below and skips the 50% report.
                 updateGraphic();
-                tmpcount += tmpprogress;
-                worker.ReportProgress(tmpcount);
+                tmpprogress += tmpstep;
+                worker.ReportProgress(tmpprogress);
             }
             catch
             {

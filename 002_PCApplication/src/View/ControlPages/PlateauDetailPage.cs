@@ -212,9 +212,8 @@ namespace PC_Application.View.ControlPages
                 {
                     PointPairList graphPtsAux = new PointPairList();
                     PointPairList graphPtsCntr = new PointPairList();
-                    foreach (PlateauAccessor sRecord in this.a_oPlateauDataList)
+                    foreach (PlateauAccessor record in this.a_oPlateauDataList)
                     {
-                        PlateauAccessor record = sRecord;
                         graphPtsAux.Add(record.HV, record.AuxCps);
                         graphPtsCntr.Add(record.HV, record.CtrlCps);
                     }
@@ -241,9 +240,8 @@ namespace PC_Application.View.ControlPages
                 
                 // --- Update Meas Cps ---
                 PointPairList graphPts = new PointPairList();
-                foreach (PlateauAccessor sRecord in this.a_oPlateauDataList)
+                foreach (PlateauAccessor record in this.a_oPlateauDataList)
                 {
-                    PlateauAccessor record = sRecord;
                     graphPts.Add(record.HV, record.MeasCps);
                 }
 
@@ -341,7 +339,7 @@ namespace PC_Application.View.ControlPages
         {
             if (this.UpdateProgressBar != null)
             {
-                this.UpdateProgressBar(this, (Int32)e.ProgressPercentage);
+                this.UpdateProgressBar(this, e.ProgressPercentage);
             }
         }
 

@@ -164,7 +164,7 @@ namespace PC_Application.View.ControlPages
         {
             if (this.UpdateProgressBar != null)
             {
-                this.UpdateProgressBar(this, (Int32)e.ProgressPercentage);
+                this.UpdateProgressBar(this, e.ProgressPercentage);
             }
         }
 
@@ -183,7 +183,7 @@ namespace PC_Application.View.ControlPages
 
         #region --- Events ---
 
-        private void guiB_Pt100_Click(object sender, EventArgs e)
+        private void guiB_Adjustment_Click(object sender, EventArgs e)
         {
             this.a_oPt100_Adjustment.ShowDialog(this);
         }
@@ -214,7 +214,7 @@ namespace PC_Application.View.ControlPages
             this.guiB_Adjustment.Size = new Size(272, 27);
             this.guiB_Adjustment.TabIndex = 6;
             this.guiB_Adjustment.Values.Text = "&Adjustment";
-            this.guiB_Adjustment.Click += new EventHandler(this.guiB_Pt100_Click);
+            this.guiB_Adjustment.Click += new EventHandler(this.guiB_Adjustment_Click);
             // 
             // guiL_Temperature
             // 

@@ -184,7 +184,7 @@ namespace PC_Application.View.ControlPages
                             // guiPCHB_ImpulseRate + guiPTB_NTC + guiPTB_Pt100 + guiPCHB_Temperature + guiPTB_ActualHV + 
                             // guiPCHB_HV + DetectorErrorFlag_1 + DetectorErrorFlag_2 + MainboardErrorFlags + SystemErrorFlags +
                             // guiPCHB_Errors + updateGraphic
-            int p_iProgressUnit = 100 / iJobs;
+            int iProgressUnit = 100 / iJobs;
 
             // Start at the remainder so that the steps add up to exactly 100. With 17 jobs the
             // unit is 100 / 17 = 5 and the start is 100 % 17 = 15, so 15 + 17 * 5 = 100.
@@ -195,59 +195,59 @@ namespace PC_Application.View.ControlPages
             {
                 // page mapping
                 this.guiPTB_Measurement.getProperty();
-                iProgressBarValue = iProgressBarValue + p_iProgressUnit;
+                iProgressBarValue = iProgressBarValue + iProgressUnit;
                 this.worker.ReportProgress(iProgressBarValue);
                 this.guiPTB_Control.getProperty();
-                iProgressBarValue = iProgressBarValue + p_iProgressUnit;
+                iProgressBarValue = iProgressBarValue + iProgressUnit;
                 this.worker.ReportProgress(iProgressBarValue);
                 this.guiPTB_Auxiliary.getProperty();
-                iProgressBarValue = iProgressBarValue + p_iProgressUnit;
+                iProgressBarValue = iProgressBarValue + iProgressUnit;
                 this.worker.ReportProgress(iProgressBarValue);
                 this.guiPTB_RID.getProperty();
-                iProgressBarValue = iProgressBarValue + p_iProgressUnit;
+                iProgressBarValue = iProgressBarValue + iProgressUnit;
                 this.worker.ReportProgress(iProgressBarValue);
                 this.guiPNUD_AcqTime.getProperty();
-                iProgressBarValue = iProgressBarValue + p_iProgressUnit;
+                iProgressBarValue = iProgressBarValue + iProgressUnit;
                 this.worker.ReportProgress(iProgressBarValue);
                 this.guiPCHB_ImpulseRate.getProperty();
-                iProgressBarValue = iProgressBarValue + p_iProgressUnit;
+                iProgressBarValue = iProgressBarValue + iProgressUnit;
                 this.worker.ReportProgress(iProgressBarValue);
 
                 this.guiPTB_NTC.getProperty();
-                iProgressBarValue = iProgressBarValue + p_iProgressUnit;
+                iProgressBarValue = iProgressBarValue + iProgressUnit;
                 this.worker.ReportProgress(iProgressBarValue);
                 this.guiPTB_Pt100.getProperty();
-                iProgressBarValue = iProgressBarValue + p_iProgressUnit;
+                iProgressBarValue = iProgressBarValue + iProgressUnit;
                 this.worker.ReportProgress(iProgressBarValue);
                 this.guiPCHB_Temperature.getProperty();
-                iProgressBarValue = iProgressBarValue + p_iProgressUnit;
+                iProgressBarValue = iProgressBarValue + iProgressUnit;
                 this.worker.ReportProgress(iProgressBarValue);
 
                 this.guiPTB_ActualHV.getProperty();
-                iProgressBarValue = iProgressBarValue + p_iProgressUnit;
+                iProgressBarValue = iProgressBarValue + iProgressUnit;
                 this.worker.ReportProgress(iProgressBarValue);
                 this.guiPCHB_HV.getProperty();
-                iProgressBarValue = iProgressBarValue + p_iProgressUnit;
+                iProgressBarValue = iProgressBarValue + iProgressUnit;
                 this.worker.ReportProgress(iProgressBarValue);
 
                 // The three error words are split into their checked lists here. guiPCHB_Errors is
                 // read after them.
                 this.updateSystemErrors(this.a_oDevice.TestData.SystemErrors);
-                iProgressBarValue = iProgressBarValue + p_iProgressUnit;
+                iProgressBarValue = iProgressBarValue + iProgressUnit;
                 this.worker.ReportProgress(iProgressBarValue);
                 this.updateMainboardErrors(this.a_oDevice.TestData.MainboardErrors);
-                iProgressBarValue = iProgressBarValue + p_iProgressUnit;
+                iProgressBarValue = iProgressBarValue + iProgressUnit;
                 this.worker.ReportProgress(iProgressBarValue);
                 this.updateDetectorErrors(this.a_oDevice.TestData.DetectorErrors);
-                iProgressBarValue = iProgressBarValue + p_iProgressUnit;
+                iProgressBarValue = iProgressBarValue + iProgressUnit;
                 this.worker.ReportProgress(iProgressBarValue);
 
                 this.guiPCHB_Errors.getProperty();
-                iProgressBarValue = iProgressBarValue + p_iProgressUnit;
+                iProgressBarValue = iProgressBarValue + iProgressUnit;
                 this.worker.ReportProgress(iProgressBarValue);
 
                 this.updateGraphic();
-                iProgressBarValue = iProgressBarValue + p_iProgressUnit;
+                iProgressBarValue = iProgressBarValue + iProgressUnit;
                 this.worker.ReportProgress(iProgressBarValue);
             }
             catch
