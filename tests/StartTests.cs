@@ -51,10 +51,15 @@ namespace LB4700.Tests
         [Fact]
         public void TheSplashScreenShowsWithoutSettingsAndCloses()
         {
-            SplashScreen.show();
-            UiHelper.pumpUntil(() => Application.OpenForms.OfType<SplashScreenForm>().Any(form => form.Visible));
-            SplashScreen.shutdown();
-            UiHelper.pumpUntil(() => !Application.OpenForms.OfType<SplashScreenForm>().Any());
+            // As in MainForm's Load event: a form of this thread is there before the splash shows.
+            using (Form main = new Form())
+            {
+                main.Show();
+                SplashScreen.show();
+                UiHelper.pumpUntil(() => Application.OpenForms.OfType<SplashScreenForm>().Any(form => form.Visible));
+                SplashScreen.shutdown();
+                UiHelper.pumpUntil(() => !Application.OpenForms.OfType<SplashScreenForm>().Any());
+            }
         }
 
         [Theory]
